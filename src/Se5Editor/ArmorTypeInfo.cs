@@ -85,7 +85,7 @@ namespace Se5Editor
 			}
 
 			ArrayList armorTypes = MainForm.Consts.GetStringGroup("ArmorType");
-			if (armorTypes != null && armorTypes.Contains(Name.Trim().ToLower())) {
+			if (armorTypes != null && !armorTypes.Contains(Name.Trim())) {
 				errors.Add("Armor Type " + index + ": Illegal Armor Type '" + Name.Trim().ToLower() + "'");
 			}
 

@@ -238,6 +238,7 @@ namespace Se5Editor
 			m_formulaParser.AddFunction(new CScriptFunc_sqr());
 			m_formulaParser.AddFunction(new CScriptFunc_sqrt());
 			m_formulaParser.AddFunction(new CScriptFunc_stringcompare());
+			m_formulaParser.AddFunction(new CScriptFunc_not());
 			// Extra zero-, one- and two-argument script functions are registered by name from the
 			// constants file groups. These must be added before any formula is compiled.
 			ArrayList scriptFunc0List = m_consts.GetStringGroup("ScriptFunc0");
@@ -262,7 +263,7 @@ namespace Se5Editor
 				m_formulaParser.AddFunction(func);
 			}
 
-			string mainformImagePath = Path.Combine(m_installDir, "Data\\mainform_image.jpg");
+			string mainformImagePath = Path.Combine(m_installDir, "Data/mainform_image.jpg");
 			this.pictureBoxMainForm.Image = Image.FromFile(mainformImagePath);
 			this.labelVersion.Text = "Version " + m_editorVersion;
 
@@ -1072,11 +1073,11 @@ namespace Se5Editor
 			{
 				return false;
 			}
-			filePath = filePath.ToLower();
+			filePath = filePath.ToLower().Replace("/", "\\");
 			// A plain prefix test: a sibling folder whose name starts with "gametypes" also
 			// passes. The next check rejects the GameTypes folder itself, so only its subfolders
 			// count.
-			bool insideGameTypesDir = filePath.StartsWith(Path.Combine(SE5InstallDir, "gametypes").ToLower());
+			bool insideGameTypesDir = filePath.StartsWith(Path.Combine(SE5InstallDir, "gametypes").ToLower().Replace("/", "\\"));
 			bool gameTypesFilename = Path.GetFileNameWithoutExtension(filePath).Equals("gametypes");
 			if(insideGameTypesDir && !gameTypesFilename)
 			{

@@ -145,7 +145,7 @@ namespace Se5Editor
 			while(iter.MoveNext())
 			{
 				ITechTreeNode node = (ITechTreeNode)iter.Value;
-				StringCollection parents = node.GetParentNames();
+				ArrayList parents = node.GetParentNames();
 				if(parents.Count == 0)
 				{
 					node.TechTreeLayer = 0;
@@ -157,11 +157,10 @@ namespace Se5Editor
 					{
 						try 
 						{
-							// Parent names are looked up as given, while node keys are lower case,
-							// so a parent name containing upper case is reported as missing.
-							if(m_nodes.ContainsKey(parents[i]))
+							// Parent names are looked up in lower case, like the node keys.
+							if(m_nodes.ContainsKey(((string)parents[i]).ToLower()))
 							{
-								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[parents[i]];
+								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[((string)parents[i]).ToLower()];
 								parentNode.AddEdgeToChild(node);
 								node.AddEdgeToParent(parentNode);
 							}

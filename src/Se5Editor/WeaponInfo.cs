@@ -128,7 +128,7 @@ namespace Se5Editor
 		private string					m_deliveryType					= string.Empty;
 		private ArrayList				m_targetTypeList				= new ArrayList();
 		private string					m_damageTypeFormula				= string.Empty;
-		private WeaponRangeDamageHit[]	m_rangeDamageHit				= new WeaponRangeDamageHit[ (int)Component.WeaponDomain.NUMBER_OF_DOMAINS ];
+		private WeaponRangeDamageHit[]	m_rangeDamageHit				= new WeaponRangeDamageHit[ (int)Component.WeaponDomain.NUM_WEAPON_DOMAINS ];
 		private string					m_reloadRateMSFormula			= string.Empty;
 		private string					m_displayType					= string.Empty;
 
@@ -149,7 +149,7 @@ namespace Se5Editor
 
 		public WeaponInfo()
 		{
-			for ( int i = 0; i < (int)Component.WeaponDomain.NUMBER_OF_DOMAINS; ++i )
+			for ( int i = 0; i < (int)Component.WeaponDomain.NUM_WEAPON_DOMAINS; ++i )
 			{
 				m_rangeDamageHit[ i ] = new WeaponRangeDamageHit();
 			}
@@ -620,7 +620,7 @@ namespace Se5Editor
 
 			weaponInfo.m_damageTypeFormula = m_damageTypeFormula;
 
-			for ( int i = 0; i < (int)Component.WeaponDomain.NUMBER_OF_DOMAINS; ++i )
+			for ( int i = 0; i < (int)Component.WeaponDomain.NUM_WEAPON_DOMAINS; ++i )
 			{
 				weaponInfo.m_rangeDamageHit[i] = m_rangeDamageHit[i].Clone();
 			}
