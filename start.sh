@@ -8,7 +8,7 @@ root=$(cd "$(dirname "$0")" && pwd)
 out=${1:-$root/build}
 game=/tmp/se5-standin
 
-dotnet build "$root/src/Se5Editor.csproj" -o "$out" -p:BaseIntermediateOutputPath="$out.obj/" >/dev/null
+dotnet build "$root/src/Se5Editor.csproj" -o "$out" >/dev/null
 
 if [ ! -d "$game" ]; then
 	cp -r "$root/stubs/se5" "$game"

@@ -520,29 +520,29 @@ namespace Se5Editor
 				
 				comboBoxWeaponDisplayType.SelectedIndex = comboBoxWeaponDisplayType.FindString(m_currentItem.WeaponInfo.DisplayType);
 
-				// RangeDamageHit is indexed by the WeaponFiringTarget enum: the SPACE entry fills
+				// RangeDamageHit is indexed by the Component.WeaponDomain enum: the SPACE entry fills
 				// these controls, and the GROUND entry fills the next group.
-				textBoxWeaponSpaceAtRangeDistanceIncrement.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].AtRangeDistanceIncrement.ToString();
-				textBoxWeaponSpaceMinDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].MinDamageAtRange.ToString();
-				textBoxWeaponSpaceMaxDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].MaxDamageAtRange.ToString();
-				textBoxWeaponSpaceHitModifierAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].ToHitModifierAtRange.ToString();
-				textBoxWeaponSpaceMinDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].MinDamageModifierFormula;
-				SetFormulaErrorStatus(buttonWeaponSpaceMinDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].MinDamageModifierFormula));
-				textBoxWeaponSpaceMaxDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].MaxDamageModifierFormula;
-				SetFormulaErrorStatus(buttonWeaponSpaceMaxDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].MaxDamageModifierFormula));
-				textBoxWeaponSpaceToHitModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].ToHitModifierFormula;
-				SetFormulaErrorStatus(buttonWeaponSpaceToHitModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.SPACE].ToHitModifierFormula));
+				textBoxWeaponSpaceAtRangeDistanceIncrement.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].AtRangeDistanceIncrement.ToString();
+				textBoxWeaponSpaceMinDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageAtRange.ToString();
+				textBoxWeaponSpaceMaxDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageAtRange.ToString();
+				textBoxWeaponSpaceHitModifierAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierAtRange.ToString();
+				textBoxWeaponSpaceMinDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageModifierFormula;
+				SetFormulaErrorStatus(buttonWeaponSpaceMinDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageModifierFormula));
+				textBoxWeaponSpaceMaxDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageModifierFormula;
+				SetFormulaErrorStatus(buttonWeaponSpaceMaxDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageModifierFormula));
+				textBoxWeaponSpaceToHitModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierFormula;
+				SetFormulaErrorStatus(buttonWeaponSpaceToHitModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierFormula));
                                                        
-				textBoxWeaponGroundAtRangeDistanceIncrement.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].AtRangeDistanceIncrement.ToString();
-				textBoxWeaponGroundMinDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].MinDamageAtRange.ToString();
-				textBoxWeaponGroundMaxDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].MaxDamageAtRange.ToString();
-				textBoxWeaponGroundHitModifierAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].ToHitModifierAtRange.ToString();
-				textBoxWeaponGroundMinDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].MinDamageModifierFormula;
-				SetFormulaErrorStatus(buttonWeaponGroundMinDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].MinDamageModifierFormula));
-				textBoxWeaponGroundMaxDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].MaxDamageModifierFormula;
-				SetFormulaErrorStatus(buttonWeaponGroundMaxDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].MaxDamageModifierFormula));
-				textBoxWeaponGroundToHitModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].ToHitModifierFormula;
-				SetFormulaErrorStatus(buttonWeaponGroundToHitModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)WeaponInfo.WeaponFiringTarget.GROUND].ToHitModifierFormula));
+				textBoxWeaponGroundAtRangeDistanceIncrement.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].AtRangeDistanceIncrement.ToString();
+				textBoxWeaponGroundMinDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageAtRange.ToString();
+				textBoxWeaponGroundMaxDamageAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageAtRange.ToString();
+				textBoxWeaponGroundHitModifierAtRange.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierAtRange.ToString();
+				textBoxWeaponGroundMinDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageModifierFormula;
+				SetFormulaErrorStatus(buttonWeaponGroundMinDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageModifierFormula));
+				textBoxWeaponGroundMaxDamageModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageModifierFormula;
+				SetFormulaErrorStatus(buttonWeaponGroundMaxDamageModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageModifierFormula));
+				textBoxWeaponGroundToHitModifierFormula.Text = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierFormula;
+				SetFormulaErrorStatus(buttonWeaponGroundToHitModifierFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierFormula));
 
 				SetAllowedValues(listBoxWeaponTargetTypesAllowed, listBoxWeaponTargetTypesNotAllowed, m_currentItem.WeaponInfo.TargetTypeList, MainForm.Consts.GetStringGroup("WeaponTargetType"));
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using Se5Editor.Game;
 using Super2d3dGraphLibrary;
 using Super2d3dGraphLibrary.Drawing.Gdi;
 

@@ -549,7 +549,7 @@ namespace Se5Editor
 			if (Type == null || Type.Length == 0) errors.Add("Special Effect " + index + " Type is empty");
 
 			ArrayList stringList = MainForm.Consts.GetStringGroup("SpecialEffectType");
-			if (stringList != null && stringList.Contains(Type.Trim().ToLower())) errors.Add("Special Effect " + index + ": Illegal Special Effect Type '" + Type.Trim().ToLower() + "'");
+			if (stringList != null && !stringList.Contains(Type.Trim())) errors.Add("Special Effect " + index + ": Illegal Special Effect Type '" + Type.Trim().ToLower() + "'");
 			// The range is inclusive: 0 and 65535 pass.
 			if (this.Amount < 0 || this.Amount > 65535) errors.Add("Illegal value " + this.Amount + " for Special Effect " + index + " Amount.  Must be in the range [0,65535]");
 		}

@@ -194,8 +194,7 @@ namespace Se5Editor
 				// this for the new name.
 				this.Items.Add(item.Name, item);
 
-				// The image index passed to ListViewItem is count, so one image is appended per
-				// added item to keep the icon index in step with the row.
+				// One image is appended per added item, and the row points at it.
 				if (this.ItemsListView.SmallImageList != null)
 				{
 					string thumbnailPath					= Path.Combine(MainForm.SE5InstallDir, "Pictures/Effects/Icons_Selection.bmp");
@@ -205,6 +204,7 @@ namespace Se5Editor
 					// GetThumbnailImage requires an abort callback delegate even though it is not
 					// used. The 32 by 32 size matches the small image list entry being added.
 					this.ItemsListView.SmallImageList.Images.Add(sourceImage.GetThumbnailImage(32, 32, myCallback, (IntPtr) 0));
+					listViewItem.ImageIndex					= this.ItemsListView.SmallImageList.Images.Count - 1;
 				}
 				
 				return listViewItem;

@@ -42,6 +42,17 @@ namespace Se5Editor
 			this.textBoxErrors.SelectionLength = 0;
 		}
 
+		/// <summary>
+		/// A button's DialogResult closes the form only when it was shown with ShowDialog.
+		/// </summary>
+		private void button_Click(object sender, System.EventArgs e)
+		{
+			if (!this.Modal)
+			{
+				this.Close();
+			}
+		}
+
 		protected override void Dispose( bool disposing )
 		{
 			if( disposing && components != null )
@@ -81,6 +92,7 @@ namespace Se5Editor
 			this.buttonFirst.Size = new System.Drawing.Size(104, 24);
 			this.buttonFirst.TabIndex = 1;
 			this.buttonFirst.Text = "OK";
+			this.buttonFirst.Click += new System.EventHandler(this.button_Click);
 			// 
 			// buttonSecond
 			// 
@@ -91,6 +103,7 @@ namespace Se5Editor
 			this.buttonSecond.Size = new System.Drawing.Size(104, 24);
 			this.buttonSecond.TabIndex = 2;
 			this.buttonSecond.Visible = false;
+			this.buttonSecond.Click += new System.EventHandler(this.button_Click);
 			// 
 			// ErrorListForm
 			// 

@@ -302,7 +302,7 @@ namespace Se5Editor
 
 		public static string GetKeyString(string key)
 		{
-			return key.PadRight(KEY_WIDTH) + ":= ";
+			return key.PadRight(KEY_WIDTH - 1) + " := ";
 		}
 
 		public static string JoinStrings(string separator, ArrayList strings)

@@ -157,10 +157,11 @@ namespace Se5Editor
 					{
 						try 
 						{
-							// Parent names are looked up in lower case, like the node keys.
-							if(m_nodes.ContainsKey(((string)parents[i]).ToLower()))
+							// Parent names are looked up as given, while node keys are lower case,
+							// so a parent name containing upper case is reported as missing.
+							if(m_nodes.ContainsKey(parents[i]))
 							{
-								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[((string)parents[i]).ToLower()];
+								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[parents[i]];
 								parentNode.AddEdgeToChild(node);
 								node.AddEdgeToParent(parentNode);
 							}

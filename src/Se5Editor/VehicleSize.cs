@@ -498,7 +498,7 @@ namespace Se5Editor
 
 				// The portrait is scaled up from the 42 by 42 tile to 128 by 128 with bicubic
 				// filtering. The icon below is copied at the tile's own size.
-				Bitmap imageBitmap = new Bitmap(128,128,PixelFormat.Format24bppRgb);
+				Bitmap imageBitmap = new Bitmap(128,128,PixelFormat.Format32bppRgb);
 				imageBitmap.SetResolution(72,72);
 				Graphics graphics = Graphics.FromImage(imageBitmap);
 				graphics.SmoothingMode = SmoothingMode.AntiAlias;  
@@ -507,7 +507,7 @@ namespace Se5Editor
 				graphics.DrawImage(bmp,new Rectangle(0,0,128,128),x,y,IMAGE_WIDTH,IMAGE_HEIGHT,GraphicsUnit.Pixel); 
 				image = imageBitmap;
 
-				Bitmap iconBitmap = new Bitmap(IMAGE_WIDTH,IMAGE_HEIGHT,PixelFormat.Format24bppRgb);
+				Bitmap iconBitmap = new Bitmap(IMAGE_WIDTH,IMAGE_HEIGHT,PixelFormat.Format32bppRgb);
 				graphics = Graphics.FromImage(iconBitmap);
 				graphics.SmoothingMode = SmoothingMode.AntiAlias;  
 				graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;  

@@ -714,6 +714,8 @@ namespace Se5Editor
             numericUpDownTextureEndX.Value = (decimal)m_currentItem.TextureEndX;
             numericUpDownTextureStartY.Value = (decimal)m_currentItem.TextureStartY;
             numericUpDownTextureEndY.Value = (decimal)m_currentItem.TextureEndY;
+            // The texture handlers repaint only on a change, so the new entry's rectangle is drawn here.
+            pictureBoxTexture.Invalidate();
         }
         #endregion
     }

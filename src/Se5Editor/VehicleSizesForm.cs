@@ -7,8 +7,6 @@ using System.Windows.Forms;
 using System.ComponentModel;
 
 
-using Se5ModIO;
-using SparrowReader;
 using Super2d3dGraphLibrary;
 
 namespace Se5Editor
@@ -518,6 +516,9 @@ namespace Se5Editor
         private void buttonItemListAdd_Click(object sender, EventArgs e)
         {
             VehicleSize item = new VehicleSize();
+            // The form shows five class info and two combat info entries, so a new item gets them empty.
+            for (int i = 0; i < 5; ++i) item.VehicleSizeClassInfoList.Add(new VehicleSizeClassInfo());
+            for (int i = 0; i < 2; ++i) item.VehicleSizeCombatInfoList.Add(new VehicleSizeCombatInfo());
             // The base helper adds the item to the collection and the ListView and returns the new
             // row. The row's thumbnail is then set from the item's picture.
             ListViewItem newItem = buttonItemsListViewAdd_Click(item);

@@ -32,9 +32,9 @@ public class VehicleTypeInfo
 		if (Name == null || Name.Length == 0) {
 			errors.Add ("Vehicle Type " + index + " Name is empty");
 		}
-		// The name is trimmed and lowercased before it is compared with the VehicleType group.
+		// The name is trimmed before it is compared with the VehicleType group.
 		ArrayList types = MainForm.Consts.GetStringGroup ("VehicleType");
-		if (types != null && types.Contains (Name.Trim ().ToLower ())) {
+		if (types != null && !types.Contains (Name.Trim ())) {
 			errors.Add ("Vehicle Type " + index + ": Illegal Vehicle Type '" + Name.Trim ().ToLower () + "'");
 		}
 		if (DamagePercent < 0) {
