@@ -15,14 +15,25 @@ namespace Se5Editor
 		private System.Windows.Forms.Button buttonFirst;
 		private System.Windows.Forms.Button buttonSecond;
 		private System.ComponentModel.Container components = null;
+		/// <summary>
+		/// Shown when the form loads, so lines added after construction show too.
+		/// </summary>
+		private StringCollection m_lines;
 
 		public ErrorListForm(StringCollection lines)
 		{
 			InitializeComponent();
 
-			string[] text = new string[lines.Count];
-			lines.CopyTo(text, 0);
+			m_lines = lines;
+		}
+
+		protected override void OnLoad(System.EventArgs e)
+		{
+			string[] text = new string[m_lines.Count];
+			m_lines.CopyTo(text, 0);
 			this.textBoxErrors.Lines = text;
+			this.UnselectText();
+			base.OnLoad(e);
 		}
 
 		public void SetButtonText(string first, string second)

@@ -132,6 +132,8 @@ namespace Se5Editor.Tests
 			Assert.True(form.CurrentItem.Errors.Contains("Name is empty"));
 			name.Text = oldName;
 			Editor.Call(form, "textBoxName_LostFocus", name, EventArgs.Empty);
+			ErrorListForm noErrors = (ErrorListForm)Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonValidateAll_Click", form, EventArgs.Empty); })[0];
+			Assert.Contains("No Errors!", Editor.Field<TextBox>(noErrors, "textBoxErrors").Text);
 
 			ArrayList dialogs = Editor.Answer(DialogResult.OK, delegate { Editor.Call(form, "buttonSave_Click", form, EventArgs.Empty); });
 			Assert.Contains("Success!", TextsOf(dialogs));
