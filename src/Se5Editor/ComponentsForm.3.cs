@@ -289,7 +289,7 @@ namespace Se5Editor
 
 				try
 				{
-					m_currentItem.WeaponInfo.BeamSpeed = Convert.ToInt32(textBoxWeaponBeamSpeed.Text);
+					m_currentItem.WeaponInfo.BeamSpeed = Convert.ToDouble(textBoxWeaponBeamSpeed.Text);
 				}
 				catch (FormatException)
 				{
@@ -315,7 +315,7 @@ namespace Se5Editor
 
 				try
 				{
-					m_currentItem.WeaponInfo.BoltSpeed = Convert.ToInt32(textBoxWeaponBoltSpeed.Text);
+					m_currentItem.WeaponInfo.BoltSpeed = Convert.ToDouble(textBoxWeaponBoltSpeed.Text);
 				}
 				catch (FormatException)
 				{

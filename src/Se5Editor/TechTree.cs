@@ -495,15 +495,13 @@ namespace Se5Editor
 						for(int k = 0; k < unlockables.Count; k++)
 						{
 							IUnlockable unlockable = (IUnlockable)unlockables[k];
-							// Unlockable names and tech requirement keys are written without
-							// MakeLegalXML, unlike node names.
-							sw.WriteLine("              <Unlockable name=\"" + unlockable.Name + "\" type=\"" + unlockable.UnlockableType + "\">");
+							sw.WriteLine("              <Unlockable name=\"" + MakeLegalXML(unlockable.Name) + "\" type=\"" + unlockable.UnlockableType + "\">");
 							Hashtable deps = unlockable.Dependencies;
 							IDictionaryEnumerator depIter = deps.GetEnumerator();
 							while(depIter.MoveNext())
 							{
 								sw.Write("                <TechRequirement level=\"" + (int)depIter.Value + "\">");
-								sw.Write((string)depIter.Key);
+								sw.Write(MakeLegalXML((string)depIter.Key));
 								sw.WriteLine("</TechRequirement>");
 							}
 
@@ -526,6 +524,7 @@ namespace Se5Editor
 			string output = input.Replace("&", "&amp;");
 			output = output.Replace("<", "&lt;");
 			output = output.Replace(">", "&gt;");
+			output = output.Replace("\"", "&quot;");
 
 			return output;
 		}

@@ -40,6 +40,10 @@ namespace Se5Editor.Tests
 			description.Text = "A beam, edited.";
 			Editor.Call(form, "textBoxDescription_LostFocus", description, EventArgs.Empty);
 			Assert.Equal("True", list.Items[3].SubItems[(int)ComponentsForm.ComponentListColumn.Modified].Text);
+			TextBox beamSpeed = Editor.Field<TextBox>(form, "textBoxWeaponBeamSpeed");
+			beamSpeed.Text = "0.6";
+			Editor.Call(form, "textBoxWeaponBeamSpeed_LostFocus", beamSpeed, EventArgs.Empty);
+			Assert.Equal("0.6", beamSpeed.Text);
 
 			TextBox minerals = Editor.Field<TextBox>(form, "textBoxCostMinerals");
 			Button mineralsButton = Editor.Field<Button>(form, "buttonCostMinerals");
@@ -102,6 +106,7 @@ namespace Se5Editor.Tests
 			Assert.True(File.Exists(filePath + ".bak"));
 			string text = File.ReadAllText(filePath);
 			Assert.Contains("A beam, edited.", text);
+			Assert.Contains("Weapon Beam Speed                       := 0.6", text);
 			Assert.Contains("// Defense components: armor and shields.", text);
 			Assert.Contains("// Weapons: one beam (space), one bolt (ground), one seeker (space).", text);
 

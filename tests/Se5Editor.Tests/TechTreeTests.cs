@@ -61,6 +61,8 @@ namespace Se5Editor.Tests
 		public void DrawsLayersUnlocksAndWritesXml()
 		{
 			Editor.Start();
+			string components = File.ReadAllText(Path.Combine(Editor.GameDir, "Data/Components.txt"));
+			File.WriteAllText(Path.Combine(Editor.ModDataDir, "Components.txt"), components.Replace("Armor Plate", "Armor & Plate"));
 			ArrayList dialogs;
 			TechTreeForm form = Open(out dialogs);
 			Assert.Empty(dialogs);
@@ -83,13 +85,14 @@ namespace Se5Editor.Tests
 			// Clicking an area lists what it unlocks.
 			Editor.Call(form, "pictureBoxTree_MouseDown", picture, new MouseEventArgs(MouseButtons.Left, 1, armor.DrawingRect.X + 5, armor.DrawingRect.Y + 5, 0));
 			ListBox unlocks = Editor.Field<ListBox>(form, "listBoxUnlocks");
-			Assert.Contains("Armor Plate (Component)", unlocks.Items.Cast<string>());
+			Assert.Contains("Armor & Plate (Component)", unlocks.Items.Cast<string>());
 			Assert.Contains("Armor Works (Facility)", unlocks.Items.Cast<string>());
 			Assert.Contains("Heavy Mount (ComponentEnhancement)", unlocks.Items.Cast<string>());
 
 			Editor.Answer(DialogResult.OK, () => Editor.Call(form, "buttonWriteXml_Click", null, EventArgs.Empty));
 			XmlDocument xml = new XmlDocument();
 			xml.Load(Path.Combine(Editor.ModDir, "TechTree.xml"));
+			Assert.NotNull(xml.SelectSingleNode("//Unlockable[@name='Armor & Plate']"));
 			XmlNodeList layers = xml.SelectNodes("/TechTree/Layer");
 			Assert.Equal(tree.Layers.Count, layers.Count);
 			for (int i = 0; i < layers.Count; i++)
