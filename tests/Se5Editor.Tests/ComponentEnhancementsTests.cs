@@ -17,7 +17,7 @@ namespace Se5Editor.Tests
 			Editor.Start();
 			ComponentEnhancementsForm form = Open();
 			ListView list = Editor.Field<ListView>(form, "ComponentEnhancementList");
-			Assert.Equal(new string[] { "Heavy Mount", "Rapid Fire Mount" }, Names(list));
+			Assert.Equal(new string[] { "Heavy Mount", "Rapid Fire Mount" }, Editor.Names(list));
 			Assert.Equal(2, list.SmallImageList.Images.Count);
 			Assert.Equal("Heavy", Editor.Field<TextBox>(form, "textBoxShortName").Text);
 			Assert.Equal("H", Editor.Field<TextBox>(form, "textBoxCode").Text);
@@ -51,13 +51,13 @@ namespace Se5Editor.Tests
 
 			Editor.Call(form, "buttonComponentEnhancementListAdd_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonComponentEnhancementListCopy_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "New Component Enhancement 1", "New Component Enhancement 2", "Heavy Mount", "Rapid Fire Mount" }, Names(list));
+			Assert.Equal(new string[] { "New Component Enhancement 1", "New Component Enhancement 2", "Heavy Mount", "Rapid Fire Mount" }, Editor.Names(list));
 			Assert.Equal(4, list.SmallImageList.Images.Count);
 			list.Items[0].Selected = true;
 			Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonItemsListViewRemove_Click", form, EventArgs.Empty); });
 			list.Items[2].Selected = true;
 			Editor.Call(form, "buttonItemsListViewMoveUpTop_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "Rapid Fire Mount", "New Component Enhancement 2", "Heavy Mount" }, Names(list));
+			Assert.Equal(new string[] { "Rapid Fire Mount", "New Component Enhancement 2", "Heavy Mount" }, Editor.Names(list));
 
 			string filePath = Path.Combine(Editor.ModDataDir, "ComponentEnhancements.txt");
 			Editor.Answer(DialogResult.OK, delegate { Editor.Call(form, "buttonSave_Click", form, EventArgs.Empty); });
@@ -69,7 +69,7 @@ namespace Se5Editor.Tests
 			Assert.Null(MainForm.EditorForms[(int)MainForm.EditorFormType.COMPONENT_ENHANCEMENTS]);
 			form = Open();
 			list = Editor.Field<ListView>(form, "ComponentEnhancementList");
-			Assert.Equal(new string[] { "Rapid Fire Mount", "New Component Enhancement 2", "Heavy Mount" }, Names(list));
+			Assert.Equal(new string[] { "Rapid Fire Mount", "New Component Enhancement 2", "Heavy Mount" }, Editor.Names(list));
 			list.Items[2].Selected = true;
 			Assert.Equal("Heavier", Editor.Field<TextBox>(form, "textBoxShortName").Text);
 			Assert.Equal(new object[] { "Ship" }, new ArrayList(Editor.Field<ListBox>(form, "listBoxVehicleTypesAllowed").Items).ToArray());
@@ -100,16 +100,6 @@ namespace Se5Editor.Tests
 			ComponentEnhancementsForm form = (ComponentEnhancementsForm)MainForm.EditorForms[(int)MainForm.EditorFormType.COMPONENT_ENHANCEMENTS];
 			Editor.Field<ListView>(form, "ComponentEnhancementList").Items[0].Selected = true;
 			return form;
-		}
-
-		private static string[] Names(ListView list)
-		{
-			string[] names = new string[list.Items.Count];
-			for (int i = 0; i < names.Length; i++)
-			{
-				names[i] = list.Items[i].Text;
-			}
-			return names;
 		}
 	}
 }

@@ -18,7 +18,7 @@ namespace Se5Editor.Tests
 			Editor.Start();
 			ComponentsForm form = OpenComponents();
 			ListView list = Editor.Field<ListView>(form, "ComponentList");
-			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Names(list));
+			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Editor.Names(list));
 			Assert.Equal(6, list.SmallImageList.Images.Count);
 			Assert.Equal("Defense", list.Items[0].SubItems[(int)ComponentsForm.ComponentListColumn.GeneralGroup].Text);
 			Assert.NotNull(Editor.Field<PictureBox>(form, "pictureBoxComponent").Image);
@@ -82,7 +82,7 @@ namespace Se5Editor.Tests
 
 			Editor.Call(form, "buttonComponentListCopy_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonComponentListAdd_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "New Component 1", "New Component 2", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Names(list));
+			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "New Component 1", "New Component 2", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Editor.Names(list));
 			Assert.Equal(8, list.SmallImageList.Images.Count);
 			Assert.Equal("Weapons", list.Items[3].SubItems[(int)ComponentsForm.ComponentListColumn.GeneralGroup].Text);
 			list.Items[4].Selected = true;
@@ -97,7 +97,7 @@ namespace Se5Editor.Tests
 			Assert.Equal("New Component 2", list.Items[6].Text);
 			Assert.Equal("006", list.Items[6].SubItems[(int)ComponentsForm.ComponentListColumn.FileOrder].Text);
 			Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonItemsListViewRemove_Click", form, EventArgs.Empty); });
-			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "New Component 1", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Names(list));
+			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "New Component 1", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Editor.Names(list));
 			Assert.Equal("006", list.Items[6].SubItems[(int)ComponentsForm.ComponentListColumn.FileOrder].Text);
 
 			string filePath = Path.Combine(Editor.ModDataDir, "Components.txt");
@@ -114,7 +114,7 @@ namespace Se5Editor.Tests
 			Assert.Null(MainForm.EditorForms[(int)MainForm.EditorFormType.COMPONENTS]);
 			form = OpenComponents();
 			list = Editor.Field<ListView>(form, "ComponentList");
-			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "New Component 1", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Names(list));
+			Assert.Equal(new string[] { "Armor Plate", "Shield Generator", "Phased Shield Generator", "New Component 1", "Laser Cannon", "Plasma Rifle", "Homing Missile" }, Editor.Names(list));
 			list.Items[4].Selected = true;
 			Assert.Equal("A beam, edited.", Editor.Field<TextBox>(form, "textBoxDescription").Text);
 			Assert.Equal("20 + [%Level%] * 6", Editor.Field<TextBox>(form, "textBoxCostMinerals").Text);
@@ -165,16 +165,6 @@ namespace Se5Editor.Tests
 			ComponentsForm form = (ComponentsForm)MainForm.EditorForms[(int)MainForm.EditorFormType.COMPONENTS];
 			Editor.Field<ListView>(form, "ComponentList").Items[0].Selected = true;
 			return form;
-		}
-
-		private static string[] Names(ListView list)
-		{
-			string[] names = new string[list.Items.Count];
-			for (int i = 0; i < names.Length; i++)
-			{
-				names[i] = list.Items[i].Text;
-			}
-			return names;
 		}
 
 		private static string[] Strings(StringCollection strings)

@@ -17,7 +17,7 @@ namespace Se5Editor.Tests
 			Editor.Start();
 			DamageTypesForm form = OpenDamageTypes();
 			ListView list = Editor.Field<ListView>(form, "DamageTypeList");
-			Assert.Equal(new string[] { "Normal", "Ionic" }, Names(list));
+			Assert.Equal(new string[] { "Normal", "Ionic" }, Editor.Names(list));
 			Assert.Equal(2, list.SmallImageList.Images.Count);
 			Assert.Equal("Ionic damage: hurts ships and shields, less so armor.", Editor.Field<TextBox>(form, "textBoxDescription").Text);
 			Assert.NotNull(Editor.Field<PictureBox>(form, "pictureBoxDamageType").Image);
@@ -57,16 +57,16 @@ namespace Se5Editor.Tests
 
 			Editor.Call(form, "buttonDamageTypeListCopy_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonDamageTypeListAdd_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "Normal", "New Damage Type 1", "New Damage Type 2", "Ionic" }, Names(list));
+			Assert.Equal(new string[] { "Normal", "New Damage Type 1", "New Damage Type 2", "Ionic" }, Editor.Names(list));
 			Assert.Equal(4, list.SmallImageList.Images.Count);
 			list.Items[1].Selected = true;
 			Assert.Equal(new object[] { "Normal Shields", "Phased Shields" }, Items(shields));
 			Assert.NotSame(ionic.ShieldTypes[1], ((DamageType)form.CurrentItem).ShieldTypes[1]);
 			Editor.Call(form, "buttonItemsListViewMoveUpTop_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonItemsListViewMoveDown10_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "Normal", "New Damage Type 2", "Ionic", "New Damage Type 1" }, Names(list));
+			Assert.Equal(new string[] { "Normal", "New Damage Type 2", "Ionic", "New Damage Type 1" }, Editor.Names(list));
 			Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonItemsListViewRemove_Click", form, EventArgs.Empty); });
-			Assert.Equal(new string[] { "Normal", "New Damage Type 2", "Ionic" }, Names(list));
+			Assert.Equal(new string[] { "Normal", "New Damage Type 2", "Ionic" }, Editor.Names(list));
 
 			string filePath = Path.Combine(Editor.ModDataDir, "DamageTypes.txt");
 			Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonSave_Click", form, EventArgs.Empty); });
@@ -117,16 +117,6 @@ namespace Se5Editor.Tests
 			ListView list = Editor.Field<ListView>(form, "DamageTypeList");
 			list.Items[list.Items.Count - 1].Selected = true;
 			return form;
-		}
-
-		private static string[] Names(ListView list)
-		{
-			string[] names = new string[list.Items.Count];
-			for (int i = 0; i < names.Length; i++)
-			{
-				names[i] = list.Items[i].Text;
-			}
-			return names;
 		}
 
 		private static object[] Items(ListBox listBox)

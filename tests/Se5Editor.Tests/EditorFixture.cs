@@ -94,6 +94,19 @@ namespace Se5Editor.Tests
 		}
 
 		/// <summary>
+		/// The texts of a list view's rows, top to bottom.
+		/// </summary>
+		public static string[] Names(ListView list)
+		{
+			string[] names = new string[list.Items.Count];
+			for (int i = 0; i < names.Length; i++)
+			{
+				names[i] = list.Items[i].Text;
+			}
+			return names;
+		}
+
+		/// <summary>
 		/// Invokes a method or handler of target, public or not, found by name and argument count.
 		/// </summary>
 		public static object Call(object target, string method, params object[] args)

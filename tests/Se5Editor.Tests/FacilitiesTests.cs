@@ -17,7 +17,7 @@ namespace Se5Editor.Tests
 			Editor.Start();
 			FacilitiesForm form = OpenFacilities();
 			ListView list = Editor.Field<ListView>(form, "FacilityList");
-			Assert.Equal(new string[] { "Mineral Miner", "Armor Works", "Planetary Shield Generator" }, Names(list));
+			Assert.Equal(new string[] { "Mineral Miner", "Armor Works", "Planetary Shield Generator" }, Editor.Names(list));
 			Assert.Equal(3, list.SmallImageList.Images.Count);
 			Assert.Equal("Resource", Editor.Field<TextBox>(form, "textBoxFacilityGroup").Text);
 			Assert.Equal("Facility_Generic", Editor.Field<ComboBox>(form, "comboBoxXFileClassName").SelectedItem);
@@ -54,13 +54,13 @@ namespace Se5Editor.Tests
 
 			Editor.Call(form, "buttonFacilityListCopy_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonFacilityListAdd_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "New Facility 1", "New Facility 2", "Mineral Miner", "Armor Works", "Planetary Shield Generator" }, Names(list));
+			Assert.Equal(new string[] { "New Facility 1", "New Facility 2", "Mineral Miner", "Armor Works", "Planetary Shield Generator" }, Editor.Names(list));
 			Assert.Equal(5, list.SmallImageList.Images.Count);
 			list.Items[0].Selected = true;
 			Assert.Equal("Mines a lot.", description.Text);
 			Editor.Call(form, "buttonItemsListViewMoveDownBottom_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonItemsListViewMoveUp_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "New Facility 2", "Mineral Miner", "Armor Works", "New Facility 1", "Planetary Shield Generator" }, Names(list));
+			Assert.Equal(new string[] { "New Facility 2", "Mineral Miner", "Armor Works", "New Facility 1", "Planetary Shield Generator" }, Editor.Names(list));
 			list.Items[0].Selected = true;
 			Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonItemsListViewRemove_Click", form, EventArgs.Empty); });
 			Assert.Equal("000", list.Items[0].SubItems[(int)FacilitiesForm.ListColumn.FileOrder].Text);
@@ -75,7 +75,7 @@ namespace Se5Editor.Tests
 			Assert.Null(MainForm.EditorForms[(int)MainForm.EditorFormType.FACILITIES]);
 			form = OpenFacilities();
 			list = Editor.Field<ListView>(form, "FacilityList");
-			Assert.Equal(new string[] { "Mineral Miner", "Armor Works", "New Facility 1", "Planetary Shield Generator" }, Names(list));
+			Assert.Equal(new string[] { "Mineral Miner", "Armor Works", "New Facility 1", "Planetary Shield Generator" }, Editor.Names(list));
 			Assert.Equal("Mines a lot.", Editor.Field<TextBox>(form, "textBoxDescription").Text);
 			Assert.Equal("100 + [%Level%] * 60", Editor.Field<TextBox>(form, "textBoxCostMinerals").Text);
 			Assert.Equal(2, Editor.Field<ListBox>(form, "listBoxAbilities").Items.Count);
@@ -90,16 +90,6 @@ namespace Se5Editor.Tests
 			FacilitiesForm form = (FacilitiesForm)MainForm.EditorForms[(int)MainForm.EditorFormType.FACILITIES];
 			Editor.Field<ListView>(form, "FacilityList").Items[0].Selected = true;
 			return form;
-		}
-
-		private static string[] Names(ListView list)
-		{
-			string[] names = new string[list.Items.Count];
-			for (int i = 0; i < names.Length; i++)
-			{
-				names[i] = list.Items[i].Text;
-			}
-			return names;
 		}
 	}
 }

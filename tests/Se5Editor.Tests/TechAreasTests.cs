@@ -25,23 +25,13 @@ namespace Se5Editor.Tests
 			}
 		}
 
-		private static string[] Names(ListView list)
-		{
-			string[] names = new string[list.Items.Count];
-			for (int i = 0; i < names.Length; i++)
-			{
-				names[i] = list.Items[i].Text;
-			}
-			return names;
-		}
-
 		[Fact]
 		public void EditValidateReorderSaveAndReopen()
 		{
 			Editor.Start();
 			TechAreasForm form = Open();
 			ListView list = Editor.Field<ListView>(form, "TechAreaList");
-			Assert.Equal(new[] { "Armor", "Shields", "Advanced Shields", "Energy Weapons" }, Names(list));
+			Assert.Equal(new[] { "Armor", "Shields", "Advanced Shields", "Energy Weapons" }, Editor.Names(list));
 
 			Select(list, "Shields");
 			NumericUpDown levelCost = Editor.Field<NumericUpDown>(form, "numericUpDownLevelCost");
@@ -73,7 +63,7 @@ namespace Se5Editor.Tests
 
 			// Copy inserts above the selection; Add and Remove; moves keep File Order in step.
 			Editor.Call(form, "buttonTechAreaListCopy_Click", null, EventArgs.Empty);
-			Assert.Equal(new[] { "Armor", "New Tech Area 1", "Shields", "Advanced Shields", "Energy Weapons" }, Names(list));
+			Assert.Equal(new[] { "Armor", "New Tech Area 1", "Shields", "Advanced Shields", "Energy Weapons" }, Editor.Names(list));
 			Assert.Equal("Get_Empire_Tech_Level(\"Armor\") >= 3", ((Requirement)form["New Tech Area 1"].Requirements[0]).Formula);
 			Editor.Call(form, "buttonTechAreaListAdd_Click", null, EventArgs.Empty);
 			Select(list, "New Tech Area 2");
@@ -85,7 +75,7 @@ namespace Se5Editor.Tests
 			Select(list, "Shields");
 			Editor.Call(form, "buttonItemsListViewMoveUp_Click", null, EventArgs.Empty);
 			string[] order = { "Energy Weapons", "Shields", "New Tech Area 1", "Advanced Shields", "Armor" };
-			Assert.Equal(order, Names(list));
+			Assert.Equal(order, Editor.Names(list));
 			for (int i = 0; i < order.Length; i++)
 			{
 				Assert.Equal(i.ToString("000"), list.Items[i].SubItems[(int)TechAreasForm.ListColumn.FileOrder].Text);
@@ -102,7 +92,7 @@ namespace Se5Editor.Tests
 			Assert.Null(MainForm.EditorForms[(int)MainForm.EditorFormType.TECH_AREAS]);
 			form = Open();
 			list = Editor.Field<ListView>(form, "TechAreaList");
-			Assert.Equal(order, Names(list));
+			Assert.Equal(order, Editor.Names(list));
 			Select(list, "Shields");
 			Assert.Equal(1500m, Editor.Field<NumericUpDown>(form, "numericUpDownLevelCost").Value);
 			Assert.Equal("Get_Empire_Tech_Level(\"Armor\") >= 3", Editor.Field<TextBox>(form, "textBoxRequirementsFormula").Text);

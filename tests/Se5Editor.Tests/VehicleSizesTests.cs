@@ -17,7 +17,7 @@ namespace Se5Editor.Tests
 			Editor.Start();
 			VehicleSizesForm form = Open();
 			ListView list = Editor.Field<ListView>(form, "ItemList");
-			Assert.Equal(new string[] { "Escort", "Frigate", "Small Base" }, Names(list));
+			Assert.Equal(new string[] { "Escort", "Frigate", "Small Base" }, Editor.Names(list));
 			list.Items[1].Selected = true;
 			Assert.Equal("Frigate", Editor.Field<TextBox>(form, "textBoxShortName").Text);
 			Assert.Equal("200 * 2", Editor.Field<TextBox>(form, "textBoxCostMinerals").Text);
@@ -53,7 +53,7 @@ namespace Se5Editor.Tests
 
 			Click(form, "buttonItemListAdd");
 			Click(form, "buttonItemListCopy");
-			Assert.Equal(new string[] { "Escort", "New Vehicle Size 1", "New Vehicle Size 2", "Frigate", "Small Base" }, Names(list));
+			Assert.Equal(new string[] { "Escort", "New Vehicle Size 1", "New Vehicle Size 2", "Frigate", "Small Base" }, Editor.Names(list));
 			Assert.Equal("FrigateX", form["New Vehicle Size 2"].ShortName);
 			list.Items[1].Selected = true;
 			Assert.Equal(string.Empty, Editor.Field<TextBox>(form, "textBoxPortraitPrimary").Text);
@@ -62,7 +62,7 @@ namespace Se5Editor.Tests
 			Click(form, "buttonItemListMoveUp");
 			list.Items[0].Selected = true;
 			Click(form, "buttonItemListMoveDown");
-			Assert.Equal(new string[] { "New Vehicle Size 2", "Escort", "Small Base", "Frigate" }, Names(list));
+			Assert.Equal(new string[] { "New Vehicle Size 2", "Escort", "Small Base", "Frigate" }, Editor.Names(list));
 
 			string filePath = Path.Combine(Editor.ModDataDir, "VehicleSizes.txt");
 			Editor.Answer(DialogResult.OK, delegate { Click(form, "buttonSave"); });
@@ -74,7 +74,7 @@ namespace Se5Editor.Tests
 			Assert.Null(MainForm.EditorForms[(int)MainForm.EditorFormType.VEHICLE_SIZES]);
 			form = Open();
 			list = Editor.Field<ListView>(form, "ItemList");
-			Assert.Equal(new string[] { "New Vehicle Size 2", "Escort", "Small Base", "Frigate" }, Names(list));
+			Assert.Equal(new string[] { "New Vehicle Size 2", "Escort", "Small Base", "Frigate" }, Editor.Names(list));
 			list.Items[3].Selected = true;
 			Assert.Equal("FrigateX", Editor.Field<TextBox>(form, "textBoxShortName").Text);
 			Assert.Equal("95", Editor.Field<TextBox>(form, "textBoxSpaceCombatTurnRateBase").Text);
@@ -122,16 +122,6 @@ namespace Se5Editor.Tests
 		private static void Click(VehicleSizesForm form, string button)
 		{
 			Editor.Call(Editor.Field<Button>(form, button), "OnClick", EventArgs.Empty);
-		}
-
-		private static string[] Names(ListView list)
-		{
-			string[] names = new string[list.Items.Count];
-			for (int i = 0; i < names.Length; i++)
-			{
-				names[i] = list.Items[i].Text;
-			}
-			return names;
 		}
 	}
 }

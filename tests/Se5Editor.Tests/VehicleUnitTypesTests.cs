@@ -17,7 +17,7 @@ namespace Se5Editor.Tests
 			Editor.Start();
 			VehicleUnitTypesForm form = Open();
 			ListView list = Editor.Field<ListView>(form, "VehicleUnitTypeList");
-			Assert.Equal(new string[] { "Ship", "Fighter", "Troop" }, Names(list));
+			Assert.Equal(new string[] { "Ship", "Fighter", "Troop" }, Editor.Names(list));
 			list.Items[1].Selected = true;
 			Assert.Equal("Fighter", Editor.Field<TextBox>(form, "textBoxName").Text);
 			Assert.Equal("0.5", Editor.Field<TextBox>(form, "textBoxTextureStartX").Text);
@@ -41,12 +41,12 @@ namespace Se5Editor.Tests
 
 			Editor.Call(form, "buttonVehicleUnitTypeListAdd_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonVehicleUnitTypeListCopy_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "Ship", "New Vehicle Unit Type 1", "New Vehicle Unit Type 2", "Fighter", "Troop" }, Names(list));
+			Assert.Equal(new string[] { "Ship", "New Vehicle Unit Type 1", "New Vehicle Unit Type 2", "Fighter", "Troop" }, Editor.Names(list));
 			list.Items[1].Selected = true;
 			Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonItemsListViewRemove_Click", form, EventArgs.Empty); });
 			list.Items[3].Selected = true;
 			Editor.Call(form, "buttonItemsListViewMoveUpTop_Click", form, EventArgs.Empty);
-			Assert.Equal(new string[] { "Troop", "Ship", "New Vehicle Unit Type 2", "Fighter" }, Names(list));
+			Assert.Equal(new string[] { "Troop", "Ship", "New Vehicle Unit Type 2", "Fighter" }, Editor.Names(list));
 
 			string filePath = Path.Combine(Editor.ModDataDir, "VehicleUnitTypes.txt");
 			Editor.Answer(DialogResult.OK, delegate { Editor.Call(form, "buttonSave_Click", form, EventArgs.Empty); });
@@ -58,7 +58,7 @@ namespace Se5Editor.Tests
 			Assert.Null(MainForm.EditorForms[(int)MainForm.EditorFormType.VEHICLE_UNIT_TYPES]);
 			form = Open();
 			list = Editor.Field<ListView>(form, "VehicleUnitTypeList");
-			Assert.Equal(new string[] { "Troop", "Ship", "New Vehicle Unit Type 2", "Fighter" }, Names(list));
+			Assert.Equal(new string[] { "Troop", "Ship", "New Vehicle Unit Type 2", "Fighter" }, Editor.Names(list));
 			list.Items[3].Selected = true;
 			Assert.Equal("0.75", Editor.Field<TextBox>(form, "textBoxTextureEndX").Text);
 		}
@@ -86,16 +86,6 @@ namespace Se5Editor.Tests
 			VehicleUnitTypesForm form = (VehicleUnitTypesForm)MainForm.EditorForms[(int)MainForm.EditorFormType.VEHICLE_UNIT_TYPES];
 			Editor.Field<ListView>(form, "VehicleUnitTypeList").Items[0].Selected = true;
 			return form;
-		}
-
-		private static string[] Names(ListView list)
-		{
-			string[] names = new string[list.Items.Count];
-			for (int i = 0; i < names.Length; i++)
-			{
-				names[i] = list.Items[i].Text;
-			}
-			return names;
 		}
 	}
 }
