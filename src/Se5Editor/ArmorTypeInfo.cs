@@ -150,13 +150,13 @@ namespace Se5Editor
 					if (index == owner.ArmorTypes.Count) {
 						ArmorTypeInfo ati = new ArmorTypeInfo();
 						owner.ArmorTypes.Add(ati);
-					} else if ( index > owner.ArmorTypes.Count ) {
+					} else if ( index > owner.ArmorTypes.Count || index < 0 ) {
 						errors.Add("line " + (currentLine + 1) + ": Cannot add " + currentItemName + "/" + key + " - number out of sync");
 					}
 
 					// Param prior to these are for adding new Armor types and
 					// must be handled in order.
-					if ( index < owner.ArmorTypes.Count ) {
+					if ( index >= 0 && index < owner.ArmorTypes.Count ) {
 						// Subkeys are matched exactly as lowercase text.
 						switch (subkey) {
 						case "name":

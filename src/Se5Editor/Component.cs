@@ -693,6 +693,7 @@ namespace Se5Editor
 			clone.m_description = this.m_description;
 			// Assigned through the property so the clone loads its own image.
 			clone.PictureNumber = this.m_pictureNumber;
+			clone.m_dependencies = (Hashtable)this.m_dependencies.Clone();
 			clone.MaximumLevel = this.m_maximumLevel;
 			clone.m_tonnageSpaceTakenFormula = this.m_tonnageSpaceTakenFormula;
 			clone.m_tonnageStructureFormula = this.m_tonnageStructureFormula;

@@ -98,10 +98,8 @@ namespace Se5Editor
                     SetItemModified(m_currentListItem, true);
                 }
 
-                // Only index 0 of the selection is read, so this handler expects exactly one item
-                // to be selected whenever a current item exists; with no selection this indexer
-                // throws.
-                ListViewItem displayItem = ComponentList.SelectedItems[0];
+                // The current item's row, which stays set while the list has no selection.
+                ListViewItem displayItem = m_currentListItem;
                 
                 if (m_currentItem.Picture != null)
                 {
@@ -277,12 +275,12 @@ namespace Se5Editor
                 string text = comboBoxGeneralGroup.SelectedText.Trim();
 
                 // Update the string group given
-                if (text != null && text != string.Empty && comboBoxGeneralGroup.FindString(text) == -1)
+                if (text != null && text != string.Empty && comboBoxGeneralGroup.FindStringExact(text) == -1)
                 {
                     comboBoxGeneralGroup.Items.Add(text);
                     // Selecting the new entry raises SelectedIndexChanged, which stores it in
                     // GeneralGroup and marks the item modified.
-                    comboBoxGeneralGroup.SelectedIndex = comboBoxGeneralGroup.FindString(text);
+                    comboBoxGeneralGroup.SelectedIndex = comboBoxGeneralGroup.FindStringExact(text);
                 }
                 // The selection is collapsed again so the whole text does not stay highlighted
                 // after focus leaves.
@@ -534,12 +532,12 @@ namespace Se5Editor
             string text = comboBoxWeaponDeliveryType.SelectedText.Trim();
             
             // Update the string group given
-            if (text != null && text != string.Empty && comboBoxWeaponDeliveryType.FindString(text) == -1)
+            if (text != null && text != string.Empty && comboBoxWeaponDeliveryType.FindStringExact(text) == -1)
             {
                 comboBoxWeaponDeliveryType.Items.Add(text);
                 // Setting SelectedIndex raises SelectedIndexChanged, which saves the new delivery
                 // type when a weapon is loaded.
-                comboBoxWeaponDeliveryType.SelectedIndex = comboBoxWeaponDeliveryType.FindString(text);
+                comboBoxWeaponDeliveryType.SelectedIndex = comboBoxWeaponDeliveryType.FindStringExact(text);
             }
 
             comboBoxWeaponDeliveryType.Select(0, 0);
@@ -568,10 +566,10 @@ namespace Se5Editor
             string text = comboBoxWeaponDamageTypeFormula.SelectedText.Trim();
             
             // Update the string group given
-            if (text != null && text != string.Empty && comboBoxWeaponDamageTypeFormula.FindString(text) == -1)
+            if (text != null && text != string.Empty && comboBoxWeaponDamageTypeFormula.FindStringExact(text) == -1)
             {
                 comboBoxWeaponDamageTypeFormula.Items.Add(text);
-                comboBoxWeaponDamageTypeFormula.SelectedIndex = comboBoxWeaponDamageTypeFormula.FindString(text);
+                comboBoxWeaponDamageTypeFormula.SelectedIndex = comboBoxWeaponDamageTypeFormula.FindStringExact(text);
             }
 
             comboBoxWeaponDamageTypeFormula.Select(0, 0);

@@ -116,8 +116,8 @@ namespace Se5Editor
 				try
 				{
 					// Convert.ToByte throws for text outside 0..255, such as "256" or "-1", and
-					// for non-numeric text. The catch then keeps the previous value, so no change
-					// is recorded.
+					// for non-numeric text. The catch then keeps the previous value and puts it
+					// back in the box, so no change is recorded.
 					after = Convert.ToByte(textBoxWeaponBeamColorR.Text);
 					if (after < 0)
 					{
@@ -131,6 +131,7 @@ namespace Se5Editor
 				catch (Exception)
 				{
 					after = before;
+					textBoxWeaponBeamColorR.Text = before.ToString();
 				}
 				// Nothing is written or marked modified unless the channel value actually changed.
 				if (before != after)
@@ -173,6 +174,7 @@ namespace Se5Editor
 				catch (Exception)
 				{
 					after = before;
+					textBoxWeaponBeamColorG.Text = before.ToString();
 				}
 				if (before != after)
 				{
@@ -211,6 +213,7 @@ namespace Se5Editor
 				catch (Exception)
 				{
 					after = before;
+					textBoxWeaponBeamColorB.Text = before.ToString();
 				}
 				if (before != after)
 				{
@@ -249,8 +252,8 @@ namespace Se5Editor
 		}
 
 		/// <summary>
-		/// Only a FormatException is caught. Non-numeric text restores both the stored value and
-		/// the text box.
+		/// Text that is not a number, or is out of the int range, restores both the stored value
+		/// and the text box.
 		/// </summary>
 		private void textBoxWeaponBeamDuration_LostFocus(object sender, System.EventArgs e)
 		{
@@ -264,7 +267,7 @@ namespace Se5Editor
 					// whether the item is marked modified.
 					m_currentItem.WeaponInfo.BeamDuration = Convert.ToInt32(textBoxWeaponBeamDuration.Text);
 				}
-				catch (FormatException)
+				catch (Exception)
 				{
 					m_currentItem.WeaponInfo.BeamDuration = before;
 					textBoxWeaponBeamDuration.Text = before.ToString();
@@ -437,6 +440,7 @@ namespace Se5Editor
 				Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(MainForm.BogusThumbnailCallback);
 
 				ItemsListView.SmallImageList.Images[listViewItem.ImageIndex] = img.GetThumbnailImage(32, 32, myCallback, IntPtr.Zero);
+				img.Dispose();
 			}
 		}
 
@@ -478,9 +482,9 @@ namespace Se5Editor
 			textBoxOrdnanceAmountUsedFormula.Text = m_currentItem.OrdnanceAmountUsedFormula;
 			SetFormulaErrorStatus(buttonOrdnanceAmountUsedFormula, MainForm.IsValidFormula(m_currentItem.OrdnanceAmountUsedFormula));
 			numericUpDownMaximumLevel.Value = m_currentItem.MaximumLevel;
-			// FindString returns -1 when no entry starts with the stored group, which leaves the
-			// combo with no selection.
-			comboBoxGeneralGroup.SelectedIndex = comboBoxGeneralGroup.FindString(m_currentItem.GeneralGroup);
+			// FindStringExact returns -1 when no entry is the stored group, which leaves the combo
+			// with no selection.
+			comboBoxGeneralGroup.SelectedIndex = comboBoxGeneralGroup.FindStringExact(m_currentItem.GeneralGroup);
 			numericUpDownCustomGroup.Value = m_currentItem.CustomGroup;
 			textBoxCostMinerals.Text = m_currentItem.CostMineralsFormula;
 			SetFormulaErrorStatus(buttonCostMinerals, MainForm.IsValidFormula(m_currentItem.CostMineralsFormula));
@@ -512,9 +516,9 @@ namespace Se5Editor
 				comboBoxWeaponType.SelectedIndex = comboBoxWeaponType.FindString(m_currentItem.WeaponInfo.Type);
 				// The delivery type combo is set before SwitchDeliveryTypeTab, although the tab
 				// choice is read from the model's GetFiringType, not from the combo.
-				comboBoxWeaponDeliveryType.SelectedIndex = comboBoxWeaponDeliveryType.FindString(m_currentItem.WeaponInfo.DeliveryType);
+				comboBoxWeaponDeliveryType.SelectedIndex = comboBoxWeaponDeliveryType.FindStringExact(m_currentItem.WeaponInfo.DeliveryType);
 				SwitchDeliveryTypeTab();
-				comboBoxWeaponDamageTypeFormula.SelectedIndex = comboBoxWeaponDamageTypeFormula.FindString(m_currentItem.WeaponInfo.DamageTypeFormula);
+				comboBoxWeaponDamageTypeFormula.SelectedIndex = comboBoxWeaponDamageTypeFormula.FindStringExact(m_currentItem.WeaponInfo.DamageTypeFormula);
 				textBoxWeaponReloadRateMSFormula.Text = m_currentItem.WeaponInfo.ReloadRateMSFormula;
 				SetFormulaErrorStatus(buttonWeaponReloadRateMSFormula, MainForm.IsValidFormula(m_currentItem.WeaponInfo.ReloadRateMSFormula));
 				

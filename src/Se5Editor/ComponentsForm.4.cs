@@ -116,6 +116,7 @@ namespace Se5Editor
                   BogusThumbnailCallback);
                ComponentList.SmallImageList.Images.Add(
                   image.GetThumbnailImage(32, 32, callback, IntPtr.Zero));
+               image.Dispose();
             }	
 
             for (int j = 0; j < component.ComponentTypeList.Count; j++)

@@ -443,9 +443,9 @@ namespace Se5Editor
 		}
 
 		/// <summary>
-		/// Fields are copied directly, bypassing the PictureNumber setter, so no file is read.
-		/// Sub-item lists are rebuilt with cloned elements, so edits to the copy do not reach this
-		/// object's sub-items.
+		/// Fields are copied directly, except the picture number, which goes through the
+		/// PictureNumber setter so the copy loads its own images. Sub-item lists are rebuilt with
+		/// cloned elements, so edits to the copy do not reach this object's sub-items.
 		/// </summary>
 		public DamageType Clone()
 		{
@@ -454,7 +454,7 @@ namespace Se5Editor
 			//general
 			newDamageType.m_damageTypeName = m_damageTypeName;
 			newDamageType.m_description = m_description;
-			newDamageType.m_pictureNumber = m_pictureNumber;
+			newDamageType.PictureNumber = m_pictureNumber;
 			newDamageType.m_cannotPenetrateAnyKindOfShields = m_cannotPenetrateAnyKindOfShields;
 			newDamageType.m_cannotPenetrateAnyKindOfArmor = m_cannotPenetrateAnyKindOfArmor;
 
@@ -558,6 +558,7 @@ namespace Se5Editor
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                 g.DrawImage(imageSrc, new Rectangle(0,0,128,128), srcX, srcY, DAMAGE_TYPE_IMAGE_WIDTH, DAMAGE_TYPE_IMAGE_HEIGHT, GraphicsUnit.Pixel);
+                g.Dispose();
                 image = bmp;
 
                 //36x36 dimensions image
@@ -567,6 +568,7 @@ namespace Se5Editor
                 g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
                 g.PixelOffsetMode = System.Drawing.Drawing2D.PixelOffsetMode.HighQuality;
                 g.DrawImage(imageSrc, new Rectangle(0,0,DAMAGE_TYPE_IMAGE_WIDTH,DAMAGE_TYPE_IMAGE_HEIGHT), srcX, srcY, DAMAGE_TYPE_IMAGE_WIDTH, DAMAGE_TYPE_IMAGE_HEIGHT, GraphicsUnit.Pixel);
+                g.Dispose();
                 iconImage = bmp;
 
                 // imageSrc is disposed on both exits, which releases the file that Image.FromFile

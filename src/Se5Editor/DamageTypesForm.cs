@@ -1646,8 +1646,6 @@ namespace Se5Editor
 			if (m_currentItem != null)
 			{
 				DamageType newItem = m_currentItem.Clone();
-				// Clone copies the picture number without loading its pictures.
-				newItem.PictureNumber = newItem.PictureNumber;
 				ListViewItem listViewItem = buttonItemsListViewAdd_Click(newItem);
 				SetListItemPicture(newItem, listViewItem);
 			}

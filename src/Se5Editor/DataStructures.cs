@@ -288,6 +288,7 @@ namespace Se5Editor
 		{
 			VehicleUnitType cloneObj = new VehicleUnitType();
 
+			cloneObj.m_vehicleUnitTypeName = m_vehicleUnitTypeName;
 			cloneObj.m_textureStartX = m_textureStartX;
 			cloneObj.m_textureStartY = m_textureStartY;
 			cloneObj.m_textureEndX = m_textureEndX;
@@ -586,7 +587,7 @@ namespace Se5Editor
 						SpecialEffectInfo item = new SpecialEffectInfo();
 						owner.SpecialEffects.Add(item);
 					}
-					else if (number > owner.SpecialEffects.Count)
+					else if (number > owner.SpecialEffects.Count || number < 0)
 					{
 						// After a gap the number is still at or above Count, so the parameter
 						// below is skipped as well.
@@ -595,7 +596,7 @@ namespace Se5Editor
 
 
 					// there is an existing special effect so read the param
-					if (number < owner.SpecialEffects.Count)
+					if (number >= 0 && number < owner.SpecialEffects.Count)
 					{
 						switch (paramName)
 						{

@@ -14,6 +14,9 @@ namespace Se5Editor
 
 		#endregion
 
+		// Set when an item is deleted and cleared by a successful save, so that closing asks
+		// about a deletion even when no remaining item is modified.
+		private bool m_itemDeleted;
 
 		#region IMPLEMENTED NON-ABSTRACT PUBLIC METHODS
 
@@ -33,13 +36,13 @@ namespace Se5Editor
 		}
 
 		/// <summary>
-		/// Scans Items until the first modified entry. Yes saves and cancels the close if Save
-		/// returns false; Cancel always keeps the form open; No discards changes. The default
-		/// button is Cancel, so pressing Enter keeps the form open.
+		/// Scans Items until the first modified entry; an unsaved deletion counts as well. Yes
+		/// saves and cancels the close if Save returns false; Cancel always keeps the form open; No
+		/// discards changes. The default button is Cancel, so pressing Enter keeps the form open.
 		/// </summary>
 		protected virtual void OnEditorFormClosing(System.ComponentModel.CancelEventArgs e)
 		{			
-			bool unsavedChanges			= false;
+			bool unsavedChanges			= m_itemDeleted;
 
 			if (this.Items != null)
 			{
@@ -204,6 +207,7 @@ namespace Se5Editor
 					// GetThumbnailImage requires an abort callback delegate even though it is not
 					// used. The 32 by 32 size matches the small image list entry being added.
 					this.ItemsListView.SmallImageList.Images.Add(sourceImage.GetThumbnailImage(32, 32, myCallback, (IntPtr) 0));
+					sourceImage.Dispose();
 					listViewItem.ImageIndex					= this.ItemsListView.SmallImageList.Images.Count - 1;
 				}
 				
@@ -239,6 +243,7 @@ namespace Se5Editor
 					// The row is removed from Items by its text before the renumbering loop,
 					// because the loop looks up every remaining row through this[text].
 					this.Items.Remove(item.Text);
+					m_itemDeleted		= true;
 
 					// CurrentItem is assumed to be the deleted item. Its FileOrder is read after
 					// removal from Items, and the object itself stays usable.
@@ -569,13 +574,19 @@ namespace Se5Editor
 		}
 		
 		/// <summary>
-		/// A rename rekeys the item in Items under its new name. Adding a name that is already used
-		/// as a key makes Hashtable.Add throw after the old key has already been removed.
+		/// A rename rekeys the item in Items under its new name. A name that another item already
+		/// uses is refused, and the box shows the old name again.
 		/// </summary>
 		protected virtual void textBoxName_LostFocus(object sender, System.EventArgs e)
 		{
 			if (this.CurrentItem != null && !this.TextBoxName.Text.Equals(this.CurrentItem.Name))
 			{
+				if (this.Items.ContainsKey(this.TextBoxName.Text))
+				{
+					this.TextBoxName.Text							= this.CurrentItem.Name;
+					return;
+				}
+
 				string oldName										= this.CurrentItem.Name;
 				this.CurrentItem.Name								= this.TextBoxName.Text;
 
@@ -1343,6 +1354,7 @@ namespace Se5Editor
 				
 				this.SetItemModified(listViewItem, false);
 			}
+			m_itemDeleted							= false;
 
 			return true;
 		}
@@ -1557,12 +1569,12 @@ namespace Se5Editor
 			{							
 				currentValue											= textBox.Text;
 
-				int index												= comboBox.FindString(currentValue);
+				int index												= comboBox.FindStringExact(currentValue);
 
 				if (index == -1)
 				{
 					comboBox.Items.Add(currentValue);
-					comboBox.SelectedIndex								= comboBox.FindString(currentValue);
+					comboBox.SelectedIndex								= comboBox.FindStringExact(currentValue);
 				}
 				else
 				{

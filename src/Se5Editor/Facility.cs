@@ -626,6 +626,7 @@ namespace Se5Editor
 			// The property is set instead of the field, so the clone loads its own Image and does
 			// not share this one.
 			f.PictureNumber = m_pictureNumber;
+			f.m_dependencies = (Hashtable)m_dependencies.Clone();
 
 			f.m_maximumLevel = m_maximumLevel;
 

@@ -158,11 +158,11 @@ namespace Se5Editor
 			
 			System.Diagnostics.FileVersionInfo info = System.Diagnostics.FileVersionInfo.GetVersionInfo(Path.Combine(m_se5InstallDir, "se5.exe"));
 			//  Version 1.58
-			long seVersionNeeded = 6800;
+			long seVersionNeeded = 15800;
 
 			if (info.ProductMajorPart != MainForm.m_se5MajorVersion || info.ProductMinorPart != (long)MainForm.m_se5MinorVersion || info.ProductBuildPart != MainForm.m_se5BuildPart || info.ProductPrivatePart != MainForm.m_se5PrivatePart)
 			{
-				long actualSeVersion = info.ProductPrivatePart + info.ProductBuildPart*10 + info.ProductMinorPart*100 + info.ProductMajorPart*1000;
+				long actualSeVersion = info.ProductPrivatePart + info.ProductBuildPart*10 + info.ProductMinorPart*100 + info.ProductMajorPart*10000;
 				if(actualSeVersion < seVersionNeeded)
 				{
 					MessageBox.Show("This editor is intended for Space Empires V version " + MainForm.m_se5MajorVersion + "." + MainForm.m_se5MinorVersion.ToString("00") + ", " +
@@ -728,10 +728,9 @@ namespace Se5Editor
 		private void menuItemRecentDirectory_Click(object sender, System.EventArgs e)
 		{
 			MenuItem menuItemRecentDirectory = (MenuItem)sender;
-			// The menu text holds only the folder name, so the path is rebuilt under the game's
-			// GameTypes folder. A recent entry that lived elsewhere resolves to a different path
-			// here.
-			string filePath = Path.Combine(m_se5InstallDir, "GameTypes/" + menuItemRecentDirectory.Text);
+			// The menu text holds only the folder name; the full path is the recent directory at
+			// the item's position, since the menu lists them in the same order.
+			string filePath = (string)m_recentDirectories[menuItemRecentDirectory.Index];
 			SetModDirectory(filePath);
 		}
 		private void menuItemFileExit_Click(object sender, System.EventArgs e)
@@ -1074,10 +1073,10 @@ namespace Se5Editor
 				return false;
 			}
 			filePath = filePath.ToLower().Replace("/", "\\");
-			// A plain prefix test: a sibling folder whose name starts with "gametypes" also
-			// passes. The next check rejects the GameTypes folder itself, so only its subfolders
-			// count.
-			bool insideGameTypesDir = filePath.StartsWith(Path.Combine(SE5InstallDir, "gametypes").ToLower().Replace("/", "\\"));
+			// The path must start with the GameTypes folder and a separator, so a sibling folder
+			// whose name starts with "gametypes" does not pass. The next check rejects a folder
+			// named GameTypes, so only its subfolders count.
+			bool insideGameTypesDir = filePath.StartsWith(Path.Combine(SE5InstallDir, "gametypes").ToLower().Replace("/", "\\") + "\\");
 			bool gameTypesFilename = Path.GetFileNameWithoutExtension(filePath).Equals("gametypes");
 			if(insideGameTypesDir && !gameTypesFilename)
 			{

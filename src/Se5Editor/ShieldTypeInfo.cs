@@ -150,13 +150,13 @@ namespace Se5Editor
 					if (index == owner.ShieldTypes.Count) {
 						ShieldTypeInfo sti = new ShieldTypeInfo();
 						owner.ShieldTypes.Add(sti);
-					} else if ( index > owner.ShieldTypes.Count ) {
+					} else if ( index > owner.ShieldTypes.Count || index < 0 ) {
 						errors.Add("line " + (currentLine + 1) + ": Cannot add " + currentItemName + "/" + key + " - number out of sync");
 					}
 
 					// Param prior to these are for adding new Shield types and
 					// must be handled in order.
-					if ( index < owner.ShieldTypes.Count ) {
+					if ( index >= 0 && index < owner.ShieldTypes.Count ) {
 						// Subkeys are matched exactly as lowercase text.
 						switch (subkey) {
 						case "name":

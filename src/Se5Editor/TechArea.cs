@@ -315,15 +315,11 @@ namespace Se5Editor
 		}
 
 		/// <summary>
-		/// Names of the tech areas the requirements name, in lower case like TechTree's node keys.
+		/// Names of the tech areas the requirements name.
 		/// </summary>
 		public ArrayList GetParentNames()
 		{
-			ArrayList names = new ArrayList();
-			foreach (string name in Requirement.CalculateDependencies(this).Keys) {
-				names.Add(name.ToLower());
-			}
-			return names;
+			return new ArrayList(Requirement.CalculateDependencies(this).Keys);
 		}
 
 		/// <summary>

@@ -140,6 +140,14 @@ namespace Se5Editor
 			m_errors.Clear();
 
 			
+			// A node keeps its layer and edges from an earlier Init, so they are reset first.
+			foreach(ITechTreeNode node in m_nodes.Values)
+			{
+				node.TechTreeLayer = TECH_TREE_LAYER_LEVEL_NONE;
+				node.ParentEdges.Clear();
+				node.ChildEdges.Clear();
+			}
+
 			// construct the layer 0 nodes
 			IDictionaryEnumerator iter = m_nodes.GetEnumerator();
 			while(iter.MoveNext())
@@ -157,11 +165,10 @@ namespace Se5Editor
 					{
 						try 
 						{
-							// Parent names are looked up as given, while node keys are lower case,
-							// so a parent name containing upper case is reported as missing.
-							if(m_nodes.ContainsKey(parents[i]))
+							// Node keys are lower case, so parent names are looked up in lower case.
+							if(m_nodes.ContainsKey(((string)parents[i]).ToLower()))
 							{
-								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[parents[i]];
+								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[((string)parents[i]).ToLower()];
 								parentNode.AddEdgeToChild(node);
 								node.AddEdgeToParent(parentNode);
 							}
@@ -330,6 +337,7 @@ namespace Se5Editor
 				m_initialized = false;
 				ErrorListForm errorForm = new ErrorListForm(m_errors);
 				errorForm.ShowDialog();
+				errorForm.Dispose();
 			}
 		}
 
@@ -441,8 +449,9 @@ namespace Se5Editor
 		
 		public void Clear()
 		{
-			// Layer geometry on the nodes and the m_initialized flag are left as they were.
+			// Layer geometry on the nodes is left as it was; the tree is uninitialized again.
 			m_nodes.Clear();
+			m_initialized = false;
 			m_techTreeLayers = new ArrayList();
 		}
 

@@ -505,6 +505,7 @@ namespace Se5Editor
 				graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;  
 				graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;  
 				graphics.DrawImage(bmp,new Rectangle(0,0,128,128),x,y,IMAGE_WIDTH,IMAGE_HEIGHT,GraphicsUnit.Pixel); 
+				graphics.Dispose();
 				image = imageBitmap;
 
 				Bitmap iconBitmap = new Bitmap(IMAGE_WIDTH,IMAGE_HEIGHT,PixelFormat.Format32bppRgb);
@@ -513,6 +514,7 @@ namespace Se5Editor
 				graphics.InterpolationMode = InterpolationMode.HighQualityBicubic;  
 				graphics.PixelOffsetMode = PixelOffsetMode.HighQuality;  
 				graphics.DrawImage(bmp,new Rectangle(0,0,IMAGE_WIDTH,IMAGE_HEIGHT),x,y,IMAGE_WIDTH,IMAGE_HEIGHT,GraphicsUnit.Pixel); 
+				graphics.Dispose();
 				iconImage = iconBitmap;
 				
 				bmp.Dispose();

@@ -651,6 +651,7 @@ namespace Se5Editor
                 // This fallback is made at 32x32, not 16x16. The image list scales it to its own
                 // size.
                 ItemsListView.SmallImageList.Images[listViewItem.ImageIndex] = image.GetThumbnailImage(32, 32, callb, IntPtr.Zero);
+                image.Dispose();
             }
         }
 

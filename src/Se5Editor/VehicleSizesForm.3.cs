@@ -195,9 +195,8 @@ namespace Se5Editor
 		private void FillComboBoxValues()
 		{
 			this.comboBoxVehicleType.Items.Clear();
-			// Unlike the ability groups, this result is not checked for null before Count is read.
 			ArrayList vehicleTypes = MainForm.Consts.GetStringGroup("VehicleType");
-			for (int i = 0; i < vehicleTypes.Count; i++)
+			for (int i = 0; vehicleTypes != null && i < vehicleTypes.Count; i++)
 			{
 				this.comboBoxVehicleType.Items.Add((string)vehicleTypes[i].ToString());
 			}
@@ -270,6 +269,7 @@ namespace Se5Editor
 						Image icons_selection = Image.FromFile(icons_selection_path);
 						Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(MainForm.BogusThumbnailCallback);
 						this.ItemList.SmallImageList.Images.Add(icons_selection.GetThumbnailImage(32, 32, myCallback, IntPtr.Zero));
+						icons_selection.Dispose();
 					}
 				}
 			}

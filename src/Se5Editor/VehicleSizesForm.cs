@@ -660,11 +660,9 @@ namespace Se5Editor
                     m_currentItem.PictureNumber = (int)numericUpDownPicture.Value;
                     SetItemModified(m_currentListItem, true);
                 }
-                // Assumes one ListView row is selected while a picture number is edited. The
-                // handler can run with no selection, for example when the spinner is set while
-                // switching items, and then index 0 throws. The row is needed so the matching
-                // thumbnail slot in SmallImageList can be replaced.
-                ListViewItem listItem = ItemList.SelectedItems[0];
+                // The current item's row, which stays set while the list has no selection. The
+                // row is needed so the matching thumbnail slot in SmallImageList can be replaced.
+                ListViewItem listItem = m_currentListItem;
 
                 if (m_currentItem.Picture != null)
                 {

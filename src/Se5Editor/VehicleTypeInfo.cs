@@ -75,10 +75,10 @@ public class VehicleTypeInfo
 					VehicleTypeInfo vti = new VehicleTypeInfo ();
 					owner.VehicleTypes.Add (vti);
 				}
-				else if (pos > owner.VehicleTypes.Count) {
+				else if (pos > owner.VehicleTypes.Count || pos < 0) {
 					errors.Add ("line " + (currentLine + 1) + ": Cannot add " + currentItemName + "/" + key + " - number out of sync");
 				}
-				if (pos < owner.VehicleTypes.Count) {
+				if (pos >= 0 && pos < owner.VehicleTypes.Count) {
 					switch (field) {
 						case "name":
 							((VehicleTypeInfo) owner.VehicleTypes [pos]).Name = val;

@@ -266,7 +266,7 @@ namespace Se5Editor
 				}
 
 
-				if ( BeamDuration > 0.0 )
+				if ( BeamDuration != 0.0 )
 				{
 					if ( BeamDuration < 0.0 )
 					{
@@ -288,7 +288,7 @@ namespace Se5Editor
 						errors.Add( "Weapon has values for both Beam and Seeker Firing Types - must be one or the other" );
 					}
 				}
-				else if ( BoltSpeed > 0.0 )
+				else if ( BoltSpeed != 0.0 )
 				{
 					if ( BoltSpeed < 0.0 || BoltSpeed > 1.0 )
 					{

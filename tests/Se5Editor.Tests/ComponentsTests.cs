@@ -123,6 +123,33 @@ namespace Se5Editor.Tests
 			Assert.True(Editor.Field<ListBox>(form, "listBoxVehicleTypesAllowed").Items.Contains("Fighter"));
 		}
 
+		/// <summary>
+		/// A typed group or delivery type that begins an existing entry is added as its own.
+		/// </summary>
+		[Fact]
+		public void TypedEntryThatBeginsAnotherIsKept()
+		{
+			Editor.Start();
+			ComponentsForm form = OpenComponents();
+			ListView list = Editor.Field<ListView>(form, "ComponentList");
+			list.Items[3].Selected = true;
+			Component laser = (Component)form.CurrentItem;
+			ComboBox group = Editor.Field<ComboBox>(form, "comboBoxGeneralGroup");
+			ComboBox delivery = Editor.Field<ComboBox>(form, "comboBoxWeaponDeliveryType");
+
+			group.Text = "Weapon";
+			Editor.Call(form, "comboBoxGeneralGroup_LostFocus", group, EventArgs.Empty);
+			delivery.Text = "Energy";
+			Editor.Call(form, "comboBoxWeaponDeliveryType_LostFocus", delivery, EventArgs.Empty);
+			list.Items[0].Selected = true;
+			list.Items[3].Selected = true;
+
+			Assert.Equal("Weapon", laser.GeneralGroup);
+			Assert.Equal("Weapon", group.SelectedItem);
+			Assert.Equal("Energy", laser.WeaponInfo.DeliveryType);
+			Assert.Equal("Energy", delivery.SelectedItem);
+		}
+
 		[Fact]
 		public void WeaponMustHaveOneFiringType()
 		{

@@ -60,6 +60,7 @@ namespace Se5Editor.Tests
 			Assert.Equal(new string[] { "Normal", "New Damage Type 1", "New Damage Type 2", "Ionic" }, Editor.Names(list));
 			Assert.Equal(4, list.SmallImageList.Images.Count);
 			list.Items[1].Selected = true;
+			Assert.NotNull(Editor.Field<PictureBox>(form, "pictureBoxDamageType").Image);
 			Assert.Equal(new object[] { "Normal Shields", "Phased Shields" }, Items(shields));
 			Assert.NotSame(ionic.ShieldTypes[1], ((DamageType)form.CurrentItem).ShieldTypes[1]);
 			Editor.Call(form, "buttonItemsListViewMoveUpTop_Click", form, EventArgs.Empty);

@@ -95,6 +95,19 @@ namespace Se5Editor.Tests
 		}
 
 		[Fact]
+		public void ExitAsksAboutADeletion()
+		{
+			MainForm main = Editor.Start();
+			PlanetSizesForm form = OpenPlanetSizes();
+			Editor.Answer(DialogResult.Yes, delegate { Editor.Call(form, "buttonItemsListViewRemove_Click", form, EventArgs.Empty); });
+
+			ArrayList dialogs = Editor.Answer(DialogResult.Cancel, delegate { Editor.Menu("menuItemFileExit_Click"); });
+
+			Assert.Single(dialogs);
+			Assert.True(main.Visible);
+		}
+
+		[Fact]
 		public void HelpMenuShowsItsTexts()
 		{
 			Editor.Start();
@@ -126,6 +139,9 @@ namespace Se5Editor.Tests
 
 			TextBox name = Editor.Field<TextBox>(form, "textBoxName");
 			string oldName = name.Text;
+			name.Text = list.Items[1].Text;
+			Editor.Call(form, "textBoxName_LostFocus", name, EventArgs.Empty);
+			Assert.Equal(oldName, name.Text);
 			name.Text = "";
 			Editor.Call(form, "textBoxName_LostFocus", name, EventArgs.Empty);
 			Editor.Call(form, "buttonValidate_Click", form, EventArgs.Empty);

@@ -79,6 +79,10 @@ namespace Se5Editor.Tests
 			Assert.Same(shields, ((TechTreeEdge)armor.ChildEdges[0]).To);
 			Assert.Equal(2, ((TechTreeEdge)shields.ParentEdges[0]).Cost);
 			Assert.True(shields.DrawingRect.Left > armor.DrawingRect.Right);
+			// A second Init lays the same tree out again.
+			Editor.Answer(DialogResult.OK, () => tree.Init());
+			Assert.Equal("Advanced Shields", LayerNames((ArrayList)tree.Layers[2]));
+			Assert.Single(shields.ParentEdges);
 			PictureBox picture = Editor.Field<PictureBox>(form, "pictureBoxTree");
 			Assert.Equal(new System.Drawing.Size(tree.GetTreeWidth(), tree.GetTreeHeight()), picture.Size);
 
@@ -115,7 +119,7 @@ namespace Se5Editor.Tests
 			TechTreeForm form = Open(out dialogs);
 			Assert.Single(dialogs);
 			string errors = Editor.Field<TextBox>(form, "textBoxErrors").Text;
-			Assert.Contains("Node Gravitics cannot find parent node physics", errors);
+			Assert.Contains("Node Gravitics cannot find parent node Physics", errors);
 			Assert.Contains("invalid node Gravitics: node not in a layer!", errors);
 			Assert.False(Editor.Field<Button>(form, "buttonWriteXml").Enabled);
 		}

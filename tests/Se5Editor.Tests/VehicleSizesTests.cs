@@ -19,6 +19,10 @@ namespace Se5Editor.Tests
 			ListView list = Editor.Field<ListView>(form, "ItemList");
 			Assert.Equal(new string[] { "Escort", "Frigate", "Small Base" }, Editor.Names(list));
 			list.Items[1].Selected = true;
+			list.SelectedItems.Clear();
+			Editor.Field<NumericUpDown>(form, "numericUpDownPicture").Value = 3;
+			Assert.Equal(3, form["Frigate"].PictureNumber);
+			list.Items[1].Selected = true;
 			Assert.Equal("Frigate", Editor.Field<TextBox>(form, "textBoxShortName").Text);
 			Assert.Equal("200 * 2", Editor.Field<TextBox>(form, "textBoxCostMinerals").Text);
 			Assert.Equal("Ship", Editor.Field<ComboBox>(form, "comboBoxVehicleType").SelectedItem);

@@ -39,6 +39,7 @@ namespace Se5Editor.Tests
 			Editor.Call(form, "buttonCapabilityLeft_Click", form, EventArgs.Empty);
 			Assert.Equal(new object[] { "Space Movement", "Launchable", "Cargo Storage" }, form["Fighter"].Capabilities.ToArray());
 
+			Assert.Equal("Fighter", form["Fighter"].Clone().Name);
 			Editor.Call(form, "buttonVehicleUnitTypeListAdd_Click", form, EventArgs.Empty);
 			Editor.Call(form, "buttonVehicleUnitTypeListCopy_Click", form, EventArgs.Empty);
 			Assert.Equal(new string[] { "Ship", "New Vehicle Unit Type 1", "New Vehicle Unit Type 2", "Fighter", "Troop" }, Editor.Names(list));
