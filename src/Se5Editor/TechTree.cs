@@ -166,9 +166,10 @@ namespace Se5Editor
 						try 
 						{
 							// Node keys are lower case, so parent names are looked up in lower case.
-							if(m_nodes.ContainsKey(((string)parents[i]).ToLower()))
+							string parentKey = ((string)parents[i]).ToLower();
+							if(m_nodes.ContainsKey(parentKey))
 							{
-								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[((string)parents[i]).ToLower()];
+								ITechTreeNode parentNode = (ITechTreeNode)m_nodes[parentKey];
 								parentNode.AddEdgeToChild(node);
 								node.AddEdgeToParent(parentNode);
 							}
