@@ -201,6 +201,9 @@ namespace Se5Editor
 						this.menuItemRecentModDirectories.MenuItems.Add(menuItemRecentDirectory);
 					}
 				}
+				regEditor.Close();
+				regLantatiaSoftware.Close();
+				regSoftware.Close();
 				if(m_recentDirectories.Count > 0)
 				{
 					// The most recent directory becomes the active mod directory at startup,
@@ -302,6 +305,9 @@ namespace Se5Editor
 					regEditor.SetValue(recentKeyName, "");
 				}
 			}
+			regEditor.Close();
+			regLantatiaSoftware.Close();
+			regSoftware.Close();
 			base.Dispose( disposing );
 			m_mainForm = null;
 		}
@@ -660,6 +666,9 @@ namespace Se5Editor
 				RegistryKey regLantatiaSoftware = regSoftware.OpenSubKey("Malfador Machinations");
 				RegistryKey regEditor = regLantatiaSoftware.OpenSubKey("Space Empires V");
 				se5InstallDir = (string)regEditor.GetValue("Install Directory");
+				regEditor.Close();
+				regLantatiaSoftware.Close();
+				regSoftware.Close();
 			}
 			catch(Exception)
 			{
@@ -680,6 +689,9 @@ namespace Se5Editor
 				RegistryKey regLantatiaSoftware = regSoftware.OpenSubKey("LantatiaSoftware");
 				RegistryKey regEditor = regLantatiaSoftware.OpenSubKey("Space Empires V Editor");
 				installDir = (string)regEditor.GetValue("InstallDir");
+				regEditor.Close();
+				regLantatiaSoftware.Close();
+				regSoftware.Close();
 			}
 			catch(Exception)
 			{
