@@ -278,8 +278,8 @@ namespace Se5Editor
             if (key.Equals("long name"))
             {
                 // A second "long name" key makes this return false while a record is already
-                // started. The base reader presumably takes that as the start of the next record,
-                // so every record must begin with its long name.
+                // started. The base reader then ends the record there and starts the next one on
+                // that line, so every record must begin with its long name.
                 if (m_initialized == false)
                 {
                     LongName = val;
@@ -326,12 +326,12 @@ namespace Se5Editor
                         MaximumLevel = Convert.ToInt32(val);
                         break;
                     case "can be placed on vehicle types":
-                        string[] s = val.Split(',');
+                        string[] vehicleTypes = val.Split(',');
                         // Each comma-separated entry is trimmed before use. The plural "weapons
                         // platform" is stored as "weapon platform", so a record re-saved by Write
                         // carries the singular name.
-                        foreach (string part in s)
-                            if (part.Trim().Equals("weapons platform")) // old file format had "weapon platforms" with a s
+                        foreach (string part in vehicleTypes)
+                            if (part.Trim().Equals("weapons platform")) // old file format had "weapons platform" with an s
                                 AllowedVehicleTypes.Add("weapon platform");
                             else
                                 AllowedVehicleTypes.Add(part.Trim());
