@@ -12,15 +12,12 @@ namespace Se5Editor
 	public class Facility : ModData, IRequirementsOwner, IAbilitiesOwner, IUnlockable
 	{
 		/// <summary>
-		/// Validation sections.
+		/// Validation sections: bit flags, combined with OR and tested with AND in Validate.
+		/// VALIDATE_ALL sets the low 16 bits, so it covers every section listed here plus any later
+		/// flag up to 0x8000.
 		/// </summary>
 		public enum ValidateSections
 		{
-			/// <summary>
-			/// Values are bit flags, combined with OR and tested with AND in Validate. VALIDATE_ALL
-			/// sets the low 16 bits, so it covers every section listed here plus any later flag up
-			/// to 0x8000.
-			/// </summary>
 			VALIDATE_GENERAL = 1,
 			VALIDATE_TONNAGE_FORMULAS = 2,
 			VALIDATE_COST_FORMULAS = 4,
