@@ -1468,8 +1468,7 @@ namespace Se5Editor
             
                 while (it.MoveNext())
                 {
-                    TechArea item = (TechArea)it.Value;
-                    items[index] = item;
+                    items[index] = (TechArea)it.Value;
                     ++index;
                 }
                 
