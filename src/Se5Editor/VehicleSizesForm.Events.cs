@@ -48,8 +48,8 @@ namespace Se5Editor
             {
                 m_currentItem.EnginesPerMove = Convert.ToDouble(textBoxEnginesPerMove.Text);
                 SetItemModified(m_currentListItem, true);
-                // Movement, model size and texture fields all revalidate section 1.
-                ValidateSection(1);
+                // Movement, model size and texture fields all revalidate the general section.
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -60,7 +60,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaximumModelSize = Convert.ToDouble(textBoxMaximumModelSize.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -74,7 +74,7 @@ namespace Se5Editor
                 // edited.
                 m_currentItem.TextureStartX = (double)numericUpDownTextureStartX.Value;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
                 // Invalidate makes the preview repaint with the new coordinate. The same order is
                 // used for the other three texture handlers.
                 pictureBoxTexture.Invalidate();
@@ -88,7 +88,7 @@ namespace Se5Editor
             {
                 m_currentItem.TextureStartY = (double)numericUpDownTextureStartY.Value;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
                 pictureBoxTexture.Invalidate();
             }
         }
@@ -100,7 +100,7 @@ namespace Se5Editor
             {
                 m_currentItem.TextureEndX = (double)numericUpDownTextureEndX.Value;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
                 pictureBoxTexture.Invalidate();
             }
         }
@@ -112,7 +112,7 @@ namespace Se5Editor
             {
                 m_currentItem.TextureEndY = (double)numericUpDownTextureEndY.Value;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
                 pictureBoxTexture.Invalidate();
             }
         }
@@ -191,8 +191,8 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[0]).Primary = textBoxPortraitPrimary.Text;
                 SetItemModified(m_currentListItem, true);
-                // All class name edits revalidate section 32.
-                ValidateSection(32);
+                // All class name edits revalidate the class info section.
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -203,7 +203,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[0]).Alternate = textBoxPortraitAlternate.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -214,7 +214,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[0]).Default = textBoxPortraitDefault.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -226,7 +226,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[1]).Primary = textBoxLargePortraitPrimary.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -237,7 +237,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[1]).Alternate = textBoxLargePortraitAlternate.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -248,7 +248,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[1]).Default = textBoxLargePortraitDefault.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -260,7 +260,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[2]).Primary = textBoxInvPortraitPrimary.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -271,7 +271,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[2]).Alternate = textBoxInvPortraitAlternate.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -282,7 +282,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[2]).Default = textBoxInvPortraitDefault.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -294,7 +294,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[3]).Primary = textBoxInvConfigurationLayoutPrimary.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -305,7 +305,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[3]).Alternate = textBoxInvConfigurationLayoutAlternate.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -316,7 +316,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[3]).Default = textBoxInvConfigurationLayoutDefault.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -328,7 +328,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[4]).Primary = textBoxXFileClassNamePrimary.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -339,7 +339,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[4]).Alternate = textBoxXFileClassNameAlternate.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
 
@@ -350,7 +350,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeClassInfo)m_currentItem.VehicleSizeClassInfoList[4]).Default = textBoxXFileClassNameDefault.Text;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(32);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_CLASS_INFO);
             }
         }
         #endregion
@@ -362,7 +362,7 @@ namespace Se5Editor
 
         /// <summary>
         /// Space combat values live in slot 0 of VehicleSizeCombatInfoList and ground combat values
-        /// in slot 1. Both sections revalidate section 64.
+        /// in slot 1. Both revalidate the combat info section.
         /// </summary>
         private void textBoxSpaceCombatMaximumSpeedPerMovementPoint_LostFocus(object sender, EventArgs e)
         {
@@ -374,7 +374,7 @@ namespace Se5Editor
                 {
                     ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).MaximumSpeedPerMovementPoint = Convert.ToDouble(textBoxSpaceCombatMaximumSpeedPerMovementPoint.Text);
                     SetItemModified(m_currentListItem, true);
-                    ValidateSection(64);
+                    ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
                 }
             }
         }
@@ -387,7 +387,7 @@ namespace Se5Editor
                 {
                     ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).TurnRateBase = Convert.ToDouble(textBoxSpaceCombatTurnRateBase.Text);
                     SetItemModified(m_currentListItem, true);
-                    ValidateSection(64);
+                    ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
                 }
             }
         }
@@ -400,7 +400,7 @@ namespace Se5Editor
                 {
                     ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).TurnRateDecreasePerKT = Convert.ToDouble(textBoxSpaceCombatTurnRateDecreasePerKT.Text);
                     SetItemModified(m_currentListItem, true);
-                    ValidateSection(64);
+                    ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
                 }
             }
         }
@@ -412,7 +412,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).TurnRateMinimum = Convert.ToDouble(textBoxSpaceCombatTurnRateMinimum.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -423,7 +423,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).AccelerationRateBase = Convert.ToDouble(textBoxSpaceCombatAccelerationRateBase.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -434,7 +434,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).AccelerationRateDecreasePerKT = Convert.ToDouble(textBoxSpaceCombatAccelerationRateDecreasePerKT.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -445,7 +445,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).AccelerationRateMinimum = Convert.ToDouble(textBoxSpaceCombatAccelerationRateMinimum.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -456,7 +456,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).DecelerationRateBase = Convert.ToDouble(textBoxSpaceCombatDecelerationRateBase.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -467,7 +467,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).DecelerationRateDecreasePerKT = Convert.ToDouble(textBoxSpaceCombatDecelerationRateDecreasePerKT.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -478,7 +478,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).DecelerationRateMinimum = Convert.ToDouble(textBoxSpaceCombatDecelerationRateMinimum.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -493,7 +493,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[0]).BanksWhenChangingHeight = checkBoxSpaceCombatBanksWhenChangingHeight.Checked;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -509,7 +509,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).MaximumSpeedPerMovementPoint = Convert.ToDouble(textBoxGroundCombatMaximumSpeedPerMovementPoint.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -520,7 +520,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).TurnRateBase = Convert.ToDouble(textBoxGroundCombatTurnRateBase.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -531,7 +531,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).TurnRateDecreasePerKT = Convert.ToDouble(textBoxGroundCombatTurnRateDecreasePerKT.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -542,7 +542,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).TurnRateMinimum = Convert.ToDouble(textBoxGroundCombatTurnRateMinimum.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -553,7 +553,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).AccelerationRateBase = Convert.ToDouble(textBoxGroundCombatAccelerationRateBase.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -564,7 +564,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).AccelerationRateDecreasePerKT = Convert.ToDouble(textBoxGroundCombatAccelerationRateDecreasePerKT.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -575,7 +575,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).AccelerationRateMinimum = Convert.ToDouble(textBoxGroundCombatAccelerationRateMinimum.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -586,7 +586,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).DecelerationRateBase = Convert.ToDouble(textBoxGroundCombatDecelerationRateBase.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -597,7 +597,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).DecelerationRateDecreasePerKT = Convert.ToDouble(textBoxGroundCombatDecelerationRateDecreasePerKT.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -608,7 +608,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).DecelerationRateMinimum = Convert.ToDouble(textBoxGroundCombatDecelerationRateMinimum.Text);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
 
@@ -619,7 +619,7 @@ namespace Se5Editor
             {
                 ((VehicleSizeCombatInfo)m_currentItem.VehicleSizeCombatInfoList[1]).BanksWhenChangingHeight = checkBoxGroundCombatBanksWhenChangingHeight.Checked;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(64);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_VEHICLE_SIZE_COMBAT_INFO);
             }
         }
         #endregion

@@ -592,9 +592,9 @@ namespace Se5Editor
             {
                 m_currentItem.VehicleType = comboBoxVehicleType.SelectedItem.ToString();
                 SetItemModified(m_currentListItem, true);
-                // Vehicle type, maximum level and picture all belong to validation section 1. Only
+                // Vehicle type, maximum level and picture all belong to the general section. Only
                 // that section is rechecked so the valid flag follows the edit.
-                ValidateSection(1);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
         private void numericUpDownMaximumLevel_ValueChanged(object sender, System.EventArgs e)
@@ -607,7 +607,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaximumLevel = (int)numericUpDownMaximumLevel.Value;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
         private void textBoxTonnageSpaceFormula_LostFocus(object sender, System.EventArgs e)
@@ -651,8 +651,8 @@ namespace Se5Editor
             {
                 bool update = false;
                 // Only a real change to the picture number marks the item modified and later
-                // revalidates section 1. When the spinner is set to the value already stored (such
-                // as while a selected item is being loaded into the form), the preview is
+                // revalidates the general section. When the spinner is set to the value already
+                // stored (such as while a selected item is being loaded into the form), the preview is
                 // refreshed but the item is not flagged as changed.
                 if (m_currentItem.PictureNumber != (int)numericUpDownPicture.Value)
                 {
@@ -701,7 +701,7 @@ namespace Se5Editor
 
                 if (update)
                 {
-                    ValidateSection(1);
+                    ValidateSection((int)VehicleSize.ValidateSections.VALIDATE_GENERAL);
                 }
             }
         }
