@@ -24,7 +24,7 @@ namespace Se5Editor
             {
                 // The last argument is the same value that the button handler passes for this
                 // formula.
-                m_currentItem.CostRadioactivesFormula = ChangeTextBoxFormula(textBoxCostRadioactives, m_currentItem.CostRadioactivesFormula, buttonCostRadioactives, 4);
+                m_currentItem.CostRadioactivesFormula = ChangeTextBoxFormula(textBoxCostRadioactives, m_currentItem.CostRadioactivesFormula, buttonCostRadioactives, (int)VehicleSize.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
@@ -32,7 +32,7 @@ namespace Se5Editor
         {
             if (m_currentItem != null)
             {
-                m_currentItem.CostRadioactivesFormula = ChangeButtonFormula(textBoxCostRadioactives, m_currentItem.CostRadioactivesFormula, buttonCostRadioactives, 4);
+                m_currentItem.CostRadioactivesFormula = ChangeButtonFormula(textBoxCostRadioactives, m_currentItem.CostRadioactivesFormula, buttonCostRadioactives, (int)VehicleSize.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 

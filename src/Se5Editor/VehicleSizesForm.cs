@@ -615,10 +615,9 @@ namespace Se5Editor
             if (m_currentItem != null)
             {
                 // ChangeTextBoxFormula returns the formula value that is then stored back on the
-                // item. The final argument picks the validation section: tonnage formulas use
-                // section 2 and cost formulas use section 4. The paired button handler passes the
-                // same section so both paths validate alike.
-                m_currentItem.TonnageSpaceFormula = ChangeTextBoxFormula(textBoxTonnageSpaceFormula, m_currentItem.TonnageSpaceFormula, buttonTonnageSpaceFormula, 2);
+                // item. The final argument picks the validation section, here the tonnage formulas.
+                // The paired button handler passes the same section so both paths validate alike.
+                m_currentItem.TonnageSpaceFormula = ChangeTextBoxFormula(textBoxTonnageSpaceFormula, m_currentItem.TonnageSpaceFormula, buttonTonnageSpaceFormula, (int)VehicleSize.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
         private void buttonTonnageSpaceFormula_Click(object sender, System.EventArgs e)
@@ -626,23 +625,23 @@ namespace Se5Editor
             if (m_currentItem != null)
             {
                 // This is the button counterpart of the text box handler above. It writes the
-                // result back to the same property and uses the same section number, so the two
+                // result back to the same property and uses the same section, so the two
                 // entry points stay consistent.
-                m_currentItem.TonnageSpaceFormula = ChangeButtonFormula(textBoxTonnageSpaceFormula, m_currentItem.TonnageSpaceFormula, buttonTonnageSpaceFormula, 2);
+                m_currentItem.TonnageSpaceFormula = ChangeButtonFormula(textBoxTonnageSpaceFormula, m_currentItem.TonnageSpaceFormula, buttonTonnageSpaceFormula, (int)VehicleSize.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
         private void textBoxTonnageStructureFormula_LostFocus(object sender, System.EventArgs e)
         {
             if (m_currentItem != null)
             {
-                m_currentItem.TonnageStructureFormula = ChangeTextBoxFormula(textBoxTonnageStructureFormula, m_currentItem.TonnageStructureFormula, buttonTonnageStructureFormula, 2);
+                m_currentItem.TonnageStructureFormula = ChangeTextBoxFormula(textBoxTonnageStructureFormula, m_currentItem.TonnageStructureFormula, buttonTonnageStructureFormula, (int)VehicleSize.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
         private void buttonTonnageStructureFormula_Click(object sender, System.EventArgs e)
         {
             if (m_currentItem != null)
             {
-                m_currentItem.TonnageStructureFormula = ChangeButtonFormula(textBoxTonnageStructureFormula, m_currentItem.TonnageStructureFormula, buttonTonnageStructureFormula, 2);
+                m_currentItem.TonnageStructureFormula = ChangeButtonFormula(textBoxTonnageStructureFormula, m_currentItem.TonnageStructureFormula, buttonTonnageStructureFormula, (int)VehicleSize.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
         private void numericUpDownPicture_ValueChanged(object sender, System.EventArgs e)
@@ -710,29 +709,29 @@ namespace Se5Editor
             if (m_currentItem != null)
             {
                 // The three cost formulas (minerals, organics, radioactives) each pair a text box
-                // with a button and are validated as section 4.
-                m_currentItem.CostMineralsFormula = ChangeTextBoxFormula(textBoxCostMinerals, m_currentItem.CostMineralsFormula, buttonCostMinerals, 4);
+                // with a button and are validated as the cost formulas section.
+                m_currentItem.CostMineralsFormula = ChangeTextBoxFormula(textBoxCostMinerals, m_currentItem.CostMineralsFormula, buttonCostMinerals, (int)VehicleSize.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
         private void buttonCostMinerals_Click(object sender, System.EventArgs e)
         {
             if (m_currentItem != null)
             {
-                m_currentItem.CostMineralsFormula = ChangeButtonFormula(textBoxCostMinerals, m_currentItem.CostMineralsFormula, buttonCostMinerals, 4);
+                m_currentItem.CostMineralsFormula = ChangeButtonFormula(textBoxCostMinerals, m_currentItem.CostMineralsFormula, buttonCostMinerals, (int)VehicleSize.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
         private void textBoxCostOrganics_LostFocus(object sender, System.EventArgs e)
         {
             if (m_currentItem != null)
             {
-                m_currentItem.CostOrganicsFormula = ChangeTextBoxFormula(textBoxCostOrganics, m_currentItem.CostOrganicsFormula, buttonCostOrganics, 4);
+                m_currentItem.CostOrganicsFormula = ChangeTextBoxFormula(textBoxCostOrganics, m_currentItem.CostOrganicsFormula, buttonCostOrganics, (int)VehicleSize.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
         private void buttonCostOrganics_Click(object sender, System.EventArgs e)
         {
             if (m_currentItem != null)
             {
-                m_currentItem.CostOrganicsFormula = ChangeButtonFormula(textBoxCostOrganics, m_currentItem.CostOrganicsFormula, buttonCostOrganics, 4);
+                m_currentItem.CostOrganicsFormula = ChangeButtonFormula(textBoxCostOrganics, m_currentItem.CostOrganicsFormula, buttonCostOrganics, (int)VehicleSize.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
