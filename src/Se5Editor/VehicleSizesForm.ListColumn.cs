@@ -5,7 +5,7 @@ namespace Se5Editor
 	public partial class VehicleSizesForm : EditorForm
 	{
 		/// <summary>
-		/// Values likely serve as list column indexes, numbered from zero.
+		/// The columns of ItemList, in order; each value is its column's index.
 		/// </summary>
 		public enum ListColumn
 		{

@@ -275,15 +275,15 @@ namespace Se5Editor
         /// </summary>
         public override int FileOrderColumnIndex
         {
-            get { return 1; }
+            get { return (int)VehicleSizesForm.ListColumn.FileOrder; }
         }
         public override int ModifiedColumnIndex
         {
-            get { return 2; }
+            get { return (int)VehicleSizesForm.ListColumn.Modified; }
         }
         public override int ValidColumnIndex
         {
-            get { return 3; }
+            get { return (int)VehicleSizesForm.ListColumn.Valid; }
         }
         public override ModData CurrentItem
         {
