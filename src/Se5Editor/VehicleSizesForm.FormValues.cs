@@ -198,7 +198,7 @@ namespace Se5Editor
 			ArrayList vehicleTypes = MainForm.Consts.GetStringGroup("VehicleType");
 			for (int i = 0; vehicleTypes != null && i < vehicleTypes.Count; i++)
 			{
-				this.comboBoxVehicleType.Items.Add((string)vehicleTypes[i].ToString());
+				this.comboBoxVehicleType.Items.Add(vehicleTypes[i].ToString());
 			}
 
 			ArrayList abilityTypes = MainForm.Consts.GetStringGroup("AbilityType");

@@ -676,7 +676,7 @@ namespace Se5Editor
                         // invoked, so a callback from MainForm is passed in. IntPtr.Zero is the
                         // required callback data argument.
                         Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(MainForm.BogusThumbnailCallback);
-                        ItemList.SmallImageList.Images[listItem.ImageIndex] = (Image)m_currentItem.Picture.GetThumbnailImage(16, 16, myCallback, System.IntPtr.Zero);
+                        ItemList.SmallImageList.Images[listItem.ImageIndex] = m_currentItem.Picture.GetThumbnailImage(16, 16, myCallback, System.IntPtr.Zero);
                     }
                 }
                 else
@@ -691,7 +691,7 @@ namespace Se5Editor
                     // The fallback thumbnail is requested at 32x32, while item pictures above use
                     // 16x16. The ImageList rescales images to its own ImageSize, so the slot ends
                     // up the list's size either way.
-                    ItemList.SmallImageList.Images[listItem.ImageIndex] = (Image)image.GetThumbnailImage(32, 32, myCallback, System.IntPtr.Zero);
+                    ItemList.SmallImageList.Images[listItem.ImageIndex] = image.GetThumbnailImage(32, 32, myCallback, System.IntPtr.Zero);
                 }
                 pictureBoxVehicleSize.Show();
                 // The ListView does not always repaint when an ImageList entry is replaced in
