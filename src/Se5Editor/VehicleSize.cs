@@ -472,13 +472,13 @@ namespace Se5Editor
 			image = null;
 			iconImage = null;
 
-			// Picture indexes are 1-based and run across rows of 9 tiles. Here "col" holds the
-			// tile row and "row" the 1-based position within it. Example: index 10 gives col 1,
-			// row 1, so the tile starts at x 0, y 42; index 9 gives col 0, row 9, x 336, y 0.
-			int col = (int)Math.Floor((double)(index-1) / (double)IMAGES_PER_ROW);
-			int row = index - col*IMAGES_PER_ROW;
-			int x = (row-1)*IMAGE_WIDTH;
-			int y = col*IMAGE_HEIGHT;
+			// Picture indexes are 1-based and run across rows of 9 tiles. The row is 0-based and
+			// the column 1-based. Example: index 10 gives row 1, column 1, so the tile starts at
+			// x 0, y 42; index 9 gives row 0, column 9, x 336, y 0.
+			int row = (int)Math.Floor((double)(index-1) / (double)IMAGES_PER_ROW);
+			int column = index - row*IMAGES_PER_ROW;
+			int x = (column-1)*IMAGE_WIDTH;
+			int y = row*IMAGE_HEIGHT;
 
 			string filePath = MainForm.GetFilePath(IMAGE_FILE_PATH);
 			// When the sheet cannot be found, both outputs stay null and callers must cope with a
