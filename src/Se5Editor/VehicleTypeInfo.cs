@@ -123,16 +123,16 @@ public class VehicleTypeInfo
 	 ***************************************************************************/
 	public static int GetOwnerArrayIndex (ListBox l, IVehicleTypeInfoOwner owner)
 	{
-		int le = l.SelectedIndex;
-		int owe = -1;
-		if (le >= 0) {
-			for (int i = 0; owe < 0 && i < owner.VehicleTypes.Count; i++) {
-				if (((VehicleTypeInfo) owner.VehicleTypes [i]).Name.Equals (l.Items [le].ToString ())) {
-					owe = i;
+		int selectedIndex = l.SelectedIndex;
+		int ownerIndex = -1;
+		if (selectedIndex >= 0) {
+			for (int i = 0; ownerIndex < 0 && i < owner.VehicleTypes.Count; i++) {
+				if (((VehicleTypeInfo) owner.VehicleTypes [i]).Name.Equals (l.Items [selectedIndex].ToString ())) {
+					ownerIndex = i;
 				}
 			}
 		}
-		return owe;
+		return ownerIndex;
 	}
 }
 }
