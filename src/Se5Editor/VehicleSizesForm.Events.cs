@@ -636,11 +636,11 @@ namespace Se5Editor
         {
             // GetThumbnailImage requires an abort callback delegate even though it never calls it.
             // This shared MainForm method fills that slot.
-            Image.GetThumbnailImageAbort callb = new Image.GetThumbnailImageAbort(MainForm.BogusThumbnailCallback);
+            Image.GetThumbnailImageAbort callback = new Image.GetThumbnailImageAbort(MainForm.BogusThumbnailCallback);
             if (item.Picture != null)
             {
                 // An entry with a picture gets a 16x16 thumbnail.
-                ItemsListView.SmallImageList.Images[listViewItem.ImageIndex] = item.Picture.GetThumbnailImage(16, 16, callb, IntPtr.Zero);
+                ItemsListView.SmallImageList.Images[listViewItem.ImageIndex] = item.Picture.GetThumbnailImage(16, 16, callback, IntPtr.Zero);
             }
             else
             {
@@ -650,7 +650,7 @@ namespace Se5Editor
                 Image image = Image.FromFile(filename);
                 // This fallback is made at 32x32, not 16x16. The image list scales it to its own
                 // size.
-                ItemsListView.SmallImageList.Images[listViewItem.ImageIndex] = image.GetThumbnailImage(32, 32, callb, IntPtr.Zero);
+                ItemsListView.SmallImageList.Images[listViewItem.ImageIndex] = image.GetThumbnailImage(32, 32, callback, IntPtr.Zero);
                 image.Dispose();
             }
         }
