@@ -471,7 +471,7 @@ namespace Se5Editor
 							combatType = "Ground";
 							break;
 					}
-					// The format keeps at least one decimal and up to 17 more, so 2 becomes "2.0"
+					// The format keeps at least one decimal and up to 16 more, so 2 becomes "2.0"
 					// and 0.125 stays "0.125".
 					ModData.WriteLine(sw, ModData.GetKeyString(combatType + " Combat Maximum Speed Per Movement Point") + item.MaximumSpeedPerMovementPoint.ToString("0.0################"));
 					ModData.WriteLine(sw, ModData.GetKeyString(combatType + " Combat Turn Rate Base") + item.TurnRateBase.ToString("0.0################"));
