@@ -13,7 +13,8 @@ using System.Xml.Serialization;
 namespace Se5Editor
 {
     /// <summary>
-    /// Vehicle editor tab
+    /// Handlers for the general, class info and combat info fields, the texture preview, and
+    /// the list picture and form value helpers.
     /// </summary>
     public partial class VehicleSizesForm : EditorForm
     {
