@@ -137,9 +137,9 @@ namespace Se5Editor {
             // Non-negative values use Floor and negative values use Ceiling, so 2.7 gives 2 and
             // -2.7 gives -2 rather than -3.
             if (value.GetValue () >= (double)0) {
-                return ((double)Math.Floor (value.GetValue ()));
+                return (Math.Floor (value.GetValue ()));
             } else {
-                return ((double)Math.Ceiling (value.GetValue ()));
+                return (Math.Ceiling (value.GetValue ()));
             }
         }
         public override string GetFunction () {
@@ -168,7 +168,7 @@ namespace Se5Editor {
             // Math.Round with zero digits rounds a midpoint to the even neighbour, so 2.5 gives 2
             // and 3.5 gives 4.
             CValue value = (CValue)m_alValues [0];
-            return ((double)Math.Round (value.GetValue (), 0));
+            return (Math.Round (value.GetValue (), 0));
         }
         public override string GetFunction () {
             return ("int");
@@ -195,7 +195,7 @@ namespace Se5Editor {
         public override double GetValue () {
             // Math.Round rounds a midpoint to the even neighbour, so 0.5 gives 0 and 1.5 gives 2.
             CValue value = (CValue)m_alValues [0];
-            return ((double)Math.Round (value.GetValue (), 0));
+            return (Math.Round (value.GetValue (), 0));
         }
         public override string GetFunction () {
             return ("round");
@@ -224,7 +224,7 @@ namespace Se5Editor {
             CValue value = (CValue)m_alValues [0];
             // Because Floor is used, negative input yields a positive fraction: -2.3 gives 0.7
             // (less any floating-point error), not -0.3.
-            return ((double)(value.GetValue () - (double)Math.Floor (value.GetValue ())));
+            return (value.GetValue () - Math.Floor (value.GetValue ()));
         }
         public override string GetFunction () {
             return ("frac");
@@ -249,8 +249,7 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            CValue value = (CValue)m_alValues [0];
-            return ((double)Math.Min (((CValue)m_alValues [0]).GetValue (), ((CValue)m_alValues [1]).GetValue ()));
+            return (Math.Min (((CValue)m_alValues [0]).GetValue (), ((CValue)m_alValues [1]).GetValue ()));
         }
         public override string GetFunction () {
             return ("min");
@@ -275,8 +274,7 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            CValue value = (CValue)m_alValues [0];
-            return ((double)Math.Max (((CValue)m_alValues [0]).GetValue (), ((CValue)m_alValues [1]).GetValue ()));
+            return (Math.Max (((CValue)m_alValues [0]).GetValue (), ((CValue)m_alValues [1]).GetValue ()));
         }
         public override string GetFunction () {
             return ("max");
@@ -332,10 +330,9 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            CValue value = (CValue)m_alValues [0];
             // Large arguments overflow to positive infinity instead of throwing; exp(710) is
             // already infinite.
-            return ((double)Math.Exp (((CValue)m_alValues [0]).GetValue ()));
+            return (Math.Exp (((CValue)m_alValues [0]).GetValue ()));
         }
         public override string GetFunction () {
             return ("exp");
@@ -360,10 +357,9 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            CValue value = (CValue)m_alValues [0];
             // Math.Log returns negative infinity for 0 and NaN for negative input, and these
             // values pass on into the rest of the formula.
-            return ((double)Math.Log (((CValue)m_alValues [0]).GetValue ()));
+            return (Math.Log (((CValue)m_alValues [0]).GetValue ()));
         }
         public override string GetFunction () {
             return ("ln");
@@ -388,7 +384,7 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            return ((double)Math.PI);
+            return (Math.PI);
         }
         public override string GetFunction () {
             return ("pi");
@@ -413,10 +409,9 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            CValue value = (CValue)m_alValues [0];
             // Math.Pow does not throw: a negative base with a fractional exponent gives NaN, for
             // example power(-8, 1/3).
-            return ((double)Math.Pow (((CValue)m_alValues [0]).GetValue (), ((CValue)m_alValues [1]).GetValue ()));
+            return (Math.Pow (((CValue)m_alValues [0]).GetValue (), ((CValue)m_alValues [1]).GetValue ()));
         }
         public override string GetFunction () {
             return ("power");
@@ -441,9 +436,8 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            CValue value = (CValue)m_alValues [0];
             // The argument is evaluated twice, so any nested function inside it runs twice.
-            return ((double)(((CValue)m_alValues [0]).GetValue () * ((CValue)m_alValues [0]).GetValue ()));
+            return (((CValue)m_alValues [0]).GetValue () * ((CValue)m_alValues [0]).GetValue ());
         }
         public override string GetFunction () {
             return ("sqr");
@@ -468,9 +462,8 @@ namespace Se5Editor {
             m_alValues = alValues;
         }
         public override double GetValue () {
-            CValue value = (CValue)m_alValues [0];
             // Negative input gives NaN rather than an exception.
-            return ((double)Math.Sqrt (((CValue)m_alValues [0]).GetValue ()));
+            return (Math.Sqrt (((CValue)m_alValues [0]).GetValue ()));
         }
         public override string GetFunction () {
             return ("sqrt");
