@@ -160,7 +160,7 @@ namespace Se5Editor
 			//  Version 1.58
 			long seVersionNeeded = 15800;
 
-			if (info.ProductMajorPart != MainForm.m_se5MajorVersion || info.ProductMinorPart != (long)MainForm.m_se5MinorVersion || info.ProductBuildPart != MainForm.m_se5BuildPart || info.ProductPrivatePart != MainForm.m_se5PrivatePart)
+			if (info.ProductMajorPart != MainForm.m_se5MajorVersion || info.ProductMinorPart != MainForm.m_se5MinorVersion || info.ProductBuildPart != MainForm.m_se5BuildPart || info.ProductPrivatePart != MainForm.m_se5PrivatePart)
 			{
 				long actualSeVersion = info.ProductPrivatePart + info.ProductBuildPart*10 + info.ProductMinorPart*100 + info.ProductMajorPart*10000;
 				if(actualSeVersion < seVersionNeeded)
@@ -1015,8 +1015,8 @@ namespace Se5Editor
 			options[6] = "Go away or I shall taunt you a second time";
 			options[7] = "Gee, a Modder's guide WOULD be helpful, huh!";
 			
-			int newPost = m_random.Next(options.Length);
-			MessageBox.Show(options[newPost], "Here's Your Help...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			int optionIndex = m_random.Next(options.Length);
+			MessageBox.Show(options[optionIndex], "Here's Your Help...", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 		}
 		public static bool SetModDirectory(bool retryUntilValid)
 		{
