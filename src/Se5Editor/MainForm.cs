@@ -711,8 +711,8 @@ namespace Se5Editor
 		/// </summary>
 		private void MainForm_Closing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			bool closing = false;
-			for(int x = 0; x < (int)EditorFormType.NUM_EDITOR_FORM_TYPES && !closing; x++)
+			bool closeVetoed = false;
+			for(int x = 0; x < (int)EditorFormType.NUM_EDITOR_FORM_TYPES && !closeVetoed; x++)
 			{
 				if(m_editorForms[x] != null)
 				{
@@ -721,7 +721,7 @@ namespace Se5Editor
 				if(m_editorForms[x] != null)
 				{
 					e.Cancel = true;
-					closing = true;
+					closeVetoed = true;
 				}
 			}
 			if(m_scriptEditorForm != null)
@@ -1148,8 +1148,8 @@ namespace Se5Editor
 			{
 				// The file is opened with FileShare.None, so opening fails if another process has
 				// it open.
-				FileStream template = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.None);
-				fileReader = new StreamReader(template);
+				FileStream fileStream = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.None);
+				fileReader = new StreamReader(fileStream);
 			}
 			catch(Exception)
 			{
