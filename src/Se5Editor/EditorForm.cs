@@ -597,8 +597,7 @@ namespace Se5Editor
 				listViewItem.Text									= this.CurrentItem.Name;
 
 				this.SetItemModified(this.CurrentListViewItem, true);
-				// Section 1 is passed as a literal here, while other handlers use the
-				// VALIDATE_SECTION_* members of the current item.
+				// Section 1 is VALIDATE_GENERAL in the ValidateSections of every item type.
 				this.ValidateSection(1);
 			}
 		}
