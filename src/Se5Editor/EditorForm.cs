@@ -1234,13 +1234,13 @@ namespace Se5Editor
 
 
 		/// <summary>
-		/// Despite the variable name, this returns true when every item is valid and false when any
-		/// item fails. Every row is still validated and recoloured, with no early exit, so the
-		/// Valid column is current for ShowErrors.
+		/// Returns true when every item is valid and false when any item fails. Every row is still
+		/// validated and recoloured, with no early exit, so the Valid column is current for
+		/// ShowErrors.
 		/// </summary>
 		protected virtual bool ValidateData()
 		{
-			bool dataContainsErrors		= true;
+			bool allValid				= true;
 			
 			for (int i=0; i<this.ItemsListView.Items.Count; i++)
 			{
@@ -1250,13 +1250,13 @@ namespace Se5Editor
 
 				if (!itemIsValid)
 				{
-					dataContainsErrors				= false;
+					allValid						= false;
 				}
 
 				this.SetItemValid(listViewItem, itemIsValid);
 			}
 
-			return dataContainsErrors;
+			return allValid;
 		}
 
 		/// <summary>
