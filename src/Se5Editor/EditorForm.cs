@@ -167,7 +167,7 @@ namespace Se5Editor
 						{
 							currentItem.FileOrder			= currentItem.FileOrder + 1;
 							showItem.SubItems[this.FileOrderColumnIndex].Text
-															= ((ModData) currentItem).FileOrder.ToString("000");
+															= currentItem.FileOrder.ToString("000");
 						}
 					}
 
@@ -258,7 +258,7 @@ namespace Se5Editor
 						{
 							currentItem.FileOrder			= currentItem.FileOrder - 1;
 							showItem.SubItems[this.FileOrderColumnIndex].Text
-															= ((ModData) currentItem).FileOrder.ToString("000");
+															= currentItem.FileOrder.ToString("000");
 						}
 					}
 			
@@ -1289,9 +1289,9 @@ namespace Se5Editor
 		{
 			if (!this.ValidateData())
 			{
-				DialogResult	o_result				= ShowErrors("There are errors in the data!  Save Anyway?", true);
+				DialogResult	result					= ShowErrors("There are errors in the data!  Save Anyway?", true);
 
-				switch (o_result) 
+				switch (result) 
 				{
 					case DialogResult.Cancel:
 					case DialogResult.No:
