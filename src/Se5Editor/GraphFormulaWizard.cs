@@ -289,18 +289,18 @@ namespace Se5Editor
 			this.comboBoxVariable.Items.Clear();
 			this.comboBoxVariable.Items.AddRange(variables);
 
-			int level = 0;
+			int levelIndex = 0;
 			for (int i = 0; i < variables.Length; i++)
 			{
 				if (variables[i].ToLower().Equals("[%level%]"))
 				{
-					level = i;
+					levelIndex = i;
 				}
 			}
 
 			if (variables.Length > 0)
 			{
-				this.comboBoxVariable.SelectedIndex = level;
+				this.comboBoxVariable.SelectedIndex = levelIndex;
 			}
 			else
 			{
