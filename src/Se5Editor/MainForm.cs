@@ -193,7 +193,7 @@ namespace Se5Editor
 					{
 						m_recentDirectories.Add(recentDir);
 						MenuItem menuItemRecentDirectory = new MenuItem();
-						// Entries with no registry value are skipped, so menu positions can have
+						// Entries with an empty registry value are skipped, so menu positions can have
 						// gaps relative to the "Recent Directory N" numbering.
 						menuItemRecentDirectory.Index = (x-1);
 						menuItemRecentDirectory.Text = Path.GetFileName(recentDir);
