@@ -663,11 +663,11 @@ namespace Se5Editor
 			{
 				RegistryKey regCurrentUser = Registry.CurrentUser;
 				RegistryKey regSoftware = regCurrentUser.OpenSubKey("Software");
-				RegistryKey regLantatiaSoftware = regSoftware.OpenSubKey("Malfador Machinations");
-				RegistryKey regEditor = regLantatiaSoftware.OpenSubKey("Space Empires V");
-				se5InstallDir = (string)regEditor.GetValue("Install Directory");
-				regEditor.Close();
-				regLantatiaSoftware.Close();
+				RegistryKey regMalfador = regSoftware.OpenSubKey("Malfador Machinations");
+				RegistryKey regGame = regMalfador.OpenSubKey("Space Empires V");
+				se5InstallDir = (string)regGame.GetValue("Install Directory");
+				regGame.Close();
+				regMalfador.Close();
 				regSoftware.Close();
 			}
 			catch(Exception)
