@@ -29,7 +29,7 @@ namespace dotMath
 		public override CFunction CreateInstance(ArrayList alValues)
 		{
 			CLog mi = new CLog();
-			mi.SetValue((ArrayList)alValues);
+			mi.SetValue(alValues);
 
 			return mi;
 		}

@@ -28,7 +28,7 @@ namespace dotMath
 		public override CFunction CreateInstance(ArrayList alValues)
 		{
 			CLog10 mi = new CLog10();
-			mi.SetValue((ArrayList)alValues);
+			mi.SetValue(alValues);
 
 			return mi;
 		}

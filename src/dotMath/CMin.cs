@@ -28,7 +28,7 @@ namespace dotMath
 		public override CFunction CreateInstance(ArrayList alValues)
 		{
 			CMin mi = new CMin();
-			mi.SetValue((ArrayList)alValues);
+			mi.SetValue(alValues);
 
 			return mi;
 		}

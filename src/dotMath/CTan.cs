@@ -29,7 +29,7 @@ namespace dotMath
 		public override CFunction CreateInstance(ArrayList alValues)
 		{
 			CTan mi = new CTan();
-			mi.SetValue((ArrayList)alValues);
+			mi.SetValue(alValues);
 
 			return mi;
 		}

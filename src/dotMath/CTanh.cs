@@ -29,7 +29,7 @@ namespace dotMath
 		public override CFunction CreateInstance(ArrayList alValues)
 		{
 			CTanh mi = new CTanh();
-			mi.SetValue((ArrayList)alValues);
+			mi.SetValue(alValues);
 
 			return mi;
 		}
