@@ -38,14 +38,14 @@ namespace Se5Editor
 			int currentLine;
 			MoveToStartOfData(data, out currentLine);
 
-			int lastLine = 0;
+			int fileOrder = 0;
 			while (currentLine < data.Count)
 			{
 				BitmapEffect effect = (BitmapEffect)Activator.CreateInstance(effectType);
-				if (effect.ReadData(data, ref currentLine, lastLine))
+				if (effect.ReadData(data, ref currentLine, fileOrder))
 				{
 					itemList.Add(effect);
-					lastLine++;
+					fileOrder++;
 				}
 			}
 

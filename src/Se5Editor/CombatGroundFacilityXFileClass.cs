@@ -37,14 +37,14 @@ namespace Se5Editor
 			int currentLine;
 			MoveToStartOfData(data, out currentLine);
 
-			int lastLine = 0;
+			int fileOrder = 0;
 			while (currentLine < data.Count)
 			{
-				CombatGroundFacilityXFileClass cgfxc = new CombatGroundFacilityXFileClass();
-				if (cgfxc.ReadData(data, ref currentLine, lastLine))
+				CombatGroundFacilityXFileClass xFileClass = new CombatGroundFacilityXFileClass();
+				if (xFileClass.ReadData(data, ref currentLine, fileOrder))
 				{
-					itemList.Add(cgfxc);
-					lastLine++;
+					itemList.Add(xFileClass);
+					fileOrder++;
 				}
 			}
 

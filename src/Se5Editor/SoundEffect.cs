@@ -37,14 +37,14 @@ namespace Se5Editor
 			int currentLine;
 			MoveToStartOfData(data, out currentLine);
 
-			int lastLine = 0;
+			int fileOrder = 0;
 			while (currentLine < data.Count)
 			{
 				SoundEffect effect = new SoundEffect();
-				if (effect.ReadData(data, ref currentLine, lastLine))
+				if (effect.ReadData(data, ref currentLine, fileOrder))
 				{
 					itemList.Add(effect);
-					lastLine++;
+					fileOrder++;
 				}
 			}
 
