@@ -5,7 +5,7 @@ using System.Windows.Forms;
 
 namespace Se5Editor
 {
-	// Other/Combat_Ground_Facility_XFileClasses.txt
+	// Data/Combat_Ground_Facility_XFileClasses.txt
 	public class CombatGroundFacilityXFileClass : ModData
 	{
 		public const string BASE_FILE_PATH = "Combat_Ground_Facility_XFileClasses.txt";
