@@ -201,26 +201,26 @@ namespace Se5Editor
 				for(int i = 0; i < lastLayer.Count; i++)
 				{
 					ITechTreeNode currentNode = (ITechTreeNode)lastLayer[i];
-					currentNode.TechTreeLayerIndex = (i);
+					currentNode.TechTreeLayerIndex = i;
 					currentNode.TechTreeLayerArrayIndex = i;
 
-					// The sentinel is larger than any layer index, so the first parent in the
-					// previous layer always wins; if none is there, index 0 is kept.
-					int lowestArrayIndex = 999999;
-					int lowestLayerArrayIndex = 0;
+					// The parent in the previous layer with the lowest layer index is chosen (the
+					// sentinel is larger than any index); if none is there, index 0 is kept.
+					int lowestParentLayerIndex = 999999;
+					int lowestParentEdgeIndex = 0;
 					for(int j = 0; j < currentNode.ParentEdges.Count; j++)
 					{
 						ITechTreeNode parent = ((TechTreeEdge)currentNode.ParentEdges[j]).To;
 						// Only parents in the layer directly above count, because those are the
 						// ones the node is drawn beside.
 						if(parent.TechTreeLayer == currentNode.TechTreeLayer - 1 &&
-							parent.TechTreeLayerIndex < lowestArrayIndex)
+							parent.TechTreeLayerIndex < lowestParentLayerIndex)
 						{
-							lowestArrayIndex = ((TechTreeEdge)currentNode.ParentEdges[j]).To.TechTreeLayerIndex;
-							lowestLayerArrayIndex = j;
+							lowestParentLayerIndex = ((TechTreeEdge)currentNode.ParentEdges[j]).To.TechTreeLayerIndex;
+							lowestParentEdgeIndex = j;
 						}
 					}
-					currentNode.LowestDirectParentArrayIndex = lowestLayerArrayIndex;
+					currentNode.LowestDirectParentArrayIndex = lowestParentEdgeIndex;
 				}
 
 				m_techTreeLayers.Add(lastLayer);
