@@ -176,8 +176,8 @@ namespace Se5Editor
 							else
 							{
 								// A missing parent is recorded in m_errors rather than thrown out
-								// of Init; the node keeps its other edges and is later flagged by
-								// Validate as not in a layer.
+								// of Init; the node keeps its other edges, and one left with none
+								// is never placed, so Validate flags it as not in a layer.
 								throw new Exception("Node " + node.Name + " cannot find parent node " + parents[i]);
 							}
 						} 
@@ -192,8 +192,7 @@ namespace Se5Editor
 			// first layer is done
 			ArrayList lastLayer = currentNodes;
 
-			// Roots are ordered by the name of their first parent, which falls back to their own
-			// name since roots have none.
+			// Roots have no parents, so the comparer orders them by name ignoring case.
 			lastLayer.Sort(new TechTreeNodeParentComparer());
 			int lastLayerNumber = 0;
 			while(lastLayer.Count > 0)
@@ -224,8 +223,8 @@ namespace Se5Editor
 				}
 
 				m_techTreeLayers.Add(lastLayer);
-				// The loop ends when a layer adds no new nodes; nodes in a cycle, or below a
-				// missing parent, are never placed.
+				// The loop ends when a layer adds no new nodes; nodes in a cycle or with no parent
+				// found, and every node below them, are never placed.
 				lastLayer = GetNextLayer(lastLayer, lastLayerNumber);
 				lastLayerNumber++;
 			}
@@ -458,8 +457,8 @@ namespace Se5Editor
 
 		public void DumpTree(StreamWriter sw)
 		{
-			// The declared encoding is whatever the caller's writer uses; this method does not set
-			// it.
+			// The declaration says UTF-8 whatever encoding the caller's writer uses; this method
+			// does not set it.
 			sw.WriteLine("<?xml version=\"1.0\" encoding=\"UTF-8\" ?>");
 			sw.WriteLine("<TechTree>");
 
@@ -608,7 +607,8 @@ namespace Se5Editor
 			}
 			
 			// LowestDirectParentArrayIndex is read here for nodes in the layer being built, before
-			// Init has set it for that layer, so it still holds the value AddNode gave it.
+			// Init has set it for that layer, so it still holds 0 from AddNode, or the value an
+			// earlier Init set.
 			if(((TechTreeEdge)t1.ParentEdges[t1.LowestDirectParentArrayIndex]).Cost < ((TechTreeEdge)t2.ParentEdges[t2.LowestDirectParentArrayIndex]).Cost)
 			{
 				return -1;
@@ -633,8 +633,8 @@ namespace Se5Editor
 			ITechTreeNode t1 = (ITechTreeNode)x;
 			ITechTreeNode t2 = (ITechTreeNode)y;
 
-			// Nodes with parents sort by the name of their first parent ignoring case; a node
-			// without parents comes before one that has them.
+			// Two nodes with parents sort by the name of their first parent ignoring case. When
+			// only y has parents, x comes after it; otherwise the names decide, ignoring case.
 			if(t1.ParentEdges.Count > 0 && t2.ParentEdges.Count > 0)
 			{
 				return String.Compare(((TechTreeEdge)t1.ParentEdges[0]).To.Name, ((TechTreeEdge)t2.ParentEdges[0]).To.Name, true);
