@@ -1,7 +1,8 @@
 using System.Collections;
 namespace Se5Editor;
 /// <summary>
-/// Requirements carries the raw entries; RequirementsEvaluation holds one list per group.
+/// Requirements holds the Requirement entries; RequirementsEvaluation holds one token list per
+/// evaluation (Availability, Allows Placement, Allows Usage).
 /// </summary>
 public interface IRequirementsOwner
 {

@@ -22,7 +22,8 @@ public interface ITechTreeNode
 	int TechTreeLayerArrayIndex { get; set; }
 
 	/// <summary>
-	/// Array index of the nearest direct parent, used when positioning this node.
+	/// Index in ParentEdges of the parent in the layer above with the lowest layer index; the
+	/// node is drawn no higher than that parent.
 	/// </summary>
 	int LowestDirectParentArrayIndex { get; set; }
 
