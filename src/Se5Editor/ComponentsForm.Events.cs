@@ -140,7 +140,7 @@ namespace Se5Editor
 
                 // Validate the new values
                 if (changed)
-                    ValidateSection(1 << 0);
+                    ValidateSection((int)Component.ValidateSections.VALIDATE_GENERAL);
             }            
         }
 
@@ -244,7 +244,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 0);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -259,7 +259,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new values
-                ValidateSection(1 << 14);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_COMPONENT_GROUPS);
             }
         }
 
@@ -296,7 +296,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 14);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_COMPONENT_GROUPS);
             }
         }
 
@@ -501,7 +501,7 @@ namespace Se5Editor
                     SetItemModified(m_currentListItem, true);
 
                     // Validate the new value
-                    ValidateSection(1 << 7);
+                    ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_GENERAL);
                 }
             }
         }
@@ -519,7 +519,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 13);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
             }
         }
 
@@ -553,7 +553,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 12);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DAMAGE_TYPE_RELOAD_FORMULAS);
             }
         }
 
@@ -620,7 +620,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 7);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_GENERAL);
             }
         }
 
@@ -648,7 +648,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 9);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -670,7 +670,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 9);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -692,7 +692,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 9);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -714,7 +714,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 9);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -800,7 +800,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 10);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -822,7 +822,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 10);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -844,7 +844,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 10);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -866,7 +866,7 @@ namespace Se5Editor
                 SetItemModified(m_currentListItem, true);
 
                 // Validate the new value
-                ValidateSection(1 << 10);
+                ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 

@@ -59,7 +59,7 @@ namespace Se5Editor
 			{
 				m_currentItem.WeaponInfo.SpaceDisplayEffectName = comboBoxWeaponSpaceDisplayEffectName.SelectedItem.ToString();
 				SetItemModified(m_currentListItem, true);
-				ValidateSection(2048);
+				ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_EFFECT_NAMES);
 			}
 		}
 
@@ -72,7 +72,7 @@ namespace Se5Editor
 			{
 				m_currentItem.WeaponInfo.GroundDisplayEffectName = comboBoxWeaponGroundDisplayEffectName.SelectedItem.ToString();
 				SetItemModified(m_currentListItem, true);
-				ValidateSection(2048);
+				ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_EFFECT_NAMES);
 			}
 		}
 
@@ -85,7 +85,7 @@ namespace Se5Editor
 			{
 				m_currentItem.WeaponInfo.ExplosionEffectName = comboBoxWeaponExplosionEffectName.SelectedItem.ToString();
 				SetItemModified(m_currentListItem, true);
-				ValidateSection(2048);
+				ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_EFFECT_NAMES);
 			}
 		}
 
@@ -98,7 +98,7 @@ namespace Se5Editor
 			{
 				m_currentItem.WeaponInfo.SoundEffectName = comboBoxWeaponSoundEffectName.SelectedItem.ToString();
 				SetItemModified(m_currentListItem, true);
-				ValidateSection(2048);
+				ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_EFFECT_NAMES);
 			}
 		}
 
@@ -143,7 +143,7 @@ namespace Se5Editor
 					// The sample label is kept in step with the stored colour.
 					labelWeaponBeamColorExampleColor.BackColor = m_currentItem.WeaponInfo.BeamBurnColor;
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
@@ -182,7 +182,7 @@ namespace Se5Editor
 					m_currentItem.WeaponInfo.BeamBurnColor = Color.FromArgb(rgbBefore.R, after, rgbBefore.B);
 					labelWeaponBeamColorExampleColor.BackColor = m_currentItem.WeaponInfo.BeamBurnColor;
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
@@ -221,7 +221,7 @@ namespace Se5Editor
 					m_currentItem.WeaponInfo.BeamBurnColor = Color.FromArgb(rgbBefore.R, rgbBefore.G, after);
 					labelWeaponBeamColorExampleColor.BackColor = m_currentItem.WeaponInfo.BeamBurnColor;
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
@@ -246,7 +246,7 @@ namespace Se5Editor
 					m_currentItem.WeaponInfo.BeamBurnColor = colorDialog.Color;
 					labelWeaponBeamColorExampleColor.BackColor = m_currentItem.WeaponInfo.BeamBurnColor;
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
@@ -276,7 +276,7 @@ namespace Se5Editor
 				if(m_currentItem.WeaponInfo.BeamDuration != before)
 				{
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
@@ -302,7 +302,7 @@ namespace Se5Editor
 				if(m_currentItem.WeaponInfo.BeamSpeed != before)
 				{
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
@@ -328,7 +328,7 @@ namespace Se5Editor
 				if(m_currentItem.WeaponInfo.BoltSpeed != before)
 				{
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
@@ -408,7 +408,7 @@ namespace Se5Editor
 				if(m_currentItem.WeaponInfo.SeekerTurnRate != before)
 				{
 					SetItemModified(m_currentListItem, true);
-					ValidateSection(8192);
+					ValidateSection((int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 				}
 			}
 		}
