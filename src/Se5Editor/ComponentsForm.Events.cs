@@ -154,7 +154,7 @@ namespace Se5Editor
                 // assigned back, even when the text is rejected.
                 m_currentItem.TonnageSpaceTakenFormula =
                     ChangeTextBoxFormula(textBoxTonnageSpaceTakenFormula, m_currentItem.TonnageSpaceTakenFormula,
-                    buttonTonnageSpaceTakenFormula, 1 << 1);
+                    buttonTonnageSpaceTakenFormula, (int)Component.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
 
@@ -168,7 +168,7 @@ namespace Se5Editor
             {
                 m_currentItem.TonnageSpaceTakenFormula =
                     ChangeButtonFormula(textBoxTonnageSpaceTakenFormula, m_currentItem.TonnageSpaceTakenFormula,
-                    buttonTonnageSpaceTakenFormula, 1 << 1);
+                    buttonTonnageSpaceTakenFormula, (int)Component.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
 
@@ -178,7 +178,7 @@ namespace Se5Editor
             {
                 m_currentItem.TonnageStructureFormula =
                     ChangeTextBoxFormula(textBoxTonnageStructureFormula, m_currentItem.TonnageStructureFormula,
-                    buttonTonnageStructureFormula, 1 << 1);
+                    buttonTonnageStructureFormula, (int)Component.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
 
@@ -188,7 +188,7 @@ namespace Se5Editor
             {
                 m_currentItem.TonnageStructureFormula =
                     ChangeButtonFormula(textBoxTonnageStructureFormula, m_currentItem.TonnageStructureFormula,
-                    buttonTonnageStructureFormula, 1 << 1);
+                    buttonTonnageStructureFormula, (int)Component.ValidateSections.VALIDATE_TONNAGE_FORMULAS);
             }
         }
 
@@ -196,11 +196,9 @@ namespace Se5Editor
         {
             if (m_currentItem != null)
             {
-                // Supply and ordnance formulas share validation bit 1 << 5, and the three cost
-                // formulas share 1 << 2.
                 m_currentItem.SupplyAmountUsedFormula =
                     ChangeTextBoxFormula(textBoxSupplyAmountUsedFormula, m_currentItem.SupplyAmountUsedFormula,
-                    buttonSupplyAmountUsedFormula, 1 << 5);
+                    buttonSupplyAmountUsedFormula, (int)Component.ValidateSections.VALIDATE_SUPPLY_ORDNANCE_FORMULAS);
             }
         }
 
@@ -210,7 +208,7 @@ namespace Se5Editor
             {
                 m_currentItem.SupplyAmountUsedFormula =
                     ChangeButtonFormula(textBoxSupplyAmountUsedFormula, m_currentItem.SupplyAmountUsedFormula,
-                    buttonSupplyAmountUsedFormula, 1 << 5);
+                    buttonSupplyAmountUsedFormula, (int)Component.ValidateSections.VALIDATE_SUPPLY_ORDNANCE_FORMULAS);
             }
         }
 
@@ -220,7 +218,7 @@ namespace Se5Editor
             {
                 m_currentItem.OrdnanceAmountUsedFormula =
                     ChangeTextBoxFormula(textBoxOrdnanceAmountUsedFormula, m_currentItem.OrdnanceAmountUsedFormula,
-                    buttonOrdnanceAmountUsedFormula, 1 << 5);
+                    buttonOrdnanceAmountUsedFormula, (int)Component.ValidateSections.VALIDATE_SUPPLY_ORDNANCE_FORMULAS);
             }
         }
 
@@ -230,7 +228,7 @@ namespace Se5Editor
             {
                 m_currentItem.OrdnanceAmountUsedFormula =
                     ChangeButtonFormula(textBoxOrdnanceAmountUsedFormula, m_currentItem.OrdnanceAmountUsedFormula,
-                    buttonOrdnanceAmountUsedFormula, 1 << 5);
+                    buttonOrdnanceAmountUsedFormula, (int)Component.ValidateSections.VALIDATE_SUPPLY_ORDNANCE_FORMULAS);
             }
         }
 
@@ -306,7 +304,7 @@ namespace Se5Editor
             {
                 m_currentItem.CostMineralsFormula =
                     ChangeTextBoxFormula(textBoxCostMinerals, m_currentItem.CostMineralsFormula,
-                    buttonCostMinerals, 1 << 2);
+                    buttonCostMinerals, (int)Component.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
@@ -316,7 +314,7 @@ namespace Se5Editor
             {
                 m_currentItem.CostMineralsFormula =
                     ChangeButtonFormula(textBoxCostMinerals, m_currentItem.CostMineralsFormula,
-                    buttonCostMinerals, 1 << 2);
+                    buttonCostMinerals, (int)Component.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
@@ -326,7 +324,7 @@ namespace Se5Editor
             {
                 m_currentItem.CostOrganicsFormula =
                     ChangeTextBoxFormula(textBoxCostOrganics, m_currentItem.CostOrganicsFormula,
-                    buttonCostOrganics, 1 << 2);
+                    buttonCostOrganics, (int)Component.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
@@ -336,7 +334,7 @@ namespace Se5Editor
             {
                 m_currentItem.CostOrganicsFormula =
                     ChangeButtonFormula(textBoxCostOrganics, m_currentItem.CostOrganicsFormula,
-                    buttonCostOrganics, 1 << 2);
+                    buttonCostOrganics, (int)Component.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
@@ -346,7 +344,7 @@ namespace Se5Editor
             {
                 m_currentItem.CostRadioactivesFormula =
                     ChangeTextBoxFormula(textBoxCostRadioactives, m_currentItem.CostRadioactivesFormula,
-                    buttonCostRadioactives, 1 << 2);
+                    buttonCostRadioactives, (int)Component.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
@@ -356,7 +354,7 @@ namespace Se5Editor
             {
                 m_currentItem.CostRadioactivesFormula =
                     ChangeButtonFormula(textBoxCostRadioactives, m_currentItem.CostRadioactivesFormula,
-                    buttonCostRadioactives, 1 << 2);
+                    buttonCostRadioactives, (int)Component.ValidateSections.VALIDATE_COST_FORMULAS);
             }
         }
 
@@ -584,7 +582,7 @@ namespace Se5Editor
                 // handlers.
                 m_currentItem.WeaponInfo.DamageTypeFormula =
                     ChangeButtonFormula(comboBoxWeaponDamageTypeFormula, m_currentItem.WeaponInfo.DamageTypeFormula,
-                    buttonWeaponDamageTypeFormula, 1 << 12, MainForm.Consts.GetStringGroup("WeaponDamageType"));
+                    buttonWeaponDamageTypeFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DAMAGE_TYPE_RELOAD_FORMULAS, MainForm.Consts.GetStringGroup("WeaponDamageType"));
             }
         }
 
@@ -592,11 +590,9 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                // The reload formula revalidates bit 1 << 12, the same section as the damage type
-                // formula, not the weapon type bit.
                 m_currentItem.WeaponInfo.ReloadRateMSFormula =
                     ChangeTextBoxFormula(textBoxWeaponReloadRateMSFormula, m_currentItem.WeaponInfo.ReloadRateMSFormula,
-                    buttonWeaponReloadRateMSFormula, 1 << 12);
+                    buttonWeaponReloadRateMSFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DAMAGE_TYPE_RELOAD_FORMULAS);
             }
         }
 
@@ -606,7 +602,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.ReloadRateMSFormula =
                     ChangeButtonFormula(textBoxWeaponReloadRateMSFormula, m_currentItem.WeaponInfo.ReloadRateMSFormula,
-                    buttonWeaponReloadRateMSFormula, 1 << 12);
+                    buttonWeaponReloadRateMSFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DAMAGE_TYPE_RELOAD_FORMULAS);
             }
         }
 
@@ -724,7 +720,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula =
                     ChangeTextBoxFormula(textBoxWeaponSpaceMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula,
-                    buttonWeaponSpaceMinDamageModifierFormula, 1 << 9);
+                    buttonWeaponSpaceMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -734,7 +730,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula =
                     ChangeButtonFormula(textBoxWeaponSpaceMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula,
-                    buttonWeaponSpaceMinDamageModifierFormula, 1 << 9);
+                    buttonWeaponSpaceMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -744,7 +740,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula =
                     ChangeTextBoxFormula(textBoxWeaponSpaceMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula,
-                    buttonWeaponSpaceMaxDamageModifierFormula, 1 << 9);
+                    buttonWeaponSpaceMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -754,7 +750,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula =
                     ChangeButtonFormula(textBoxWeaponSpaceMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula,
-                    buttonWeaponSpaceMaxDamageModifierFormula, 1 << 9);
+                    buttonWeaponSpaceMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -764,7 +760,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula =
                     ChangeTextBoxFormula(textBoxWeaponSpaceToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula,
-                    buttonWeaponSpaceToHitModifierFormula, 1 << 9);
+                    buttonWeaponSpaceToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -774,7 +770,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula =
                     ChangeButtonFormula(textBoxWeaponSpaceToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula,
-                    buttonWeaponSpaceToHitModifierFormula, 1 << 9);
+                    buttonWeaponSpaceToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -784,8 +780,7 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                // The ground values use index 1 of RangeDamageHit and revalidate section 1 << 10.
-                // The space values use index 0 and 1 << 9.
+                // The ground values use index 1 of RangeDamageHit, the space values index 0.
                 double temp = m_currentItem.WeaponInfo.RangeDamageHit[1].AtRangeDistanceIncrement;
                 try
                 {
@@ -876,7 +871,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula =
                     ChangeTextBoxFormula(textBoxWeaponGroundMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula,
-                    buttonWeaponGroundMinDamageModifierFormula, 1 << 10);
+                    buttonWeaponGroundMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -886,7 +881,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula =
                     ChangeButtonFormula(textBoxWeaponGroundMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula,
-                    buttonWeaponGroundMinDamageModifierFormula, 1 << 10);
+                    buttonWeaponGroundMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -896,7 +891,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula =
                     ChangeTextBoxFormula(textBoxWeaponGroundMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula,
-                    buttonWeaponGroundMaxDamageModifierFormula, 1 << 10);
+                    buttonWeaponGroundMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -906,7 +901,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula =
                     ChangeButtonFormula(textBoxWeaponGroundMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula,
-                    buttonWeaponGroundMaxDamageModifierFormula, 1 << 10);
+                    buttonWeaponGroundMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -916,7 +911,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula =
                     ChangeTextBoxFormula(textBoxWeaponGroundToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula,
-                    buttonWeaponGroundToHitModifierFormula, 1 << 10);
+                    buttonWeaponGroundToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 
@@ -926,7 +921,7 @@ namespace Se5Editor
             {
                 m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula =
                     ChangeButtonFormula(textBoxWeaponGroundToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula,
-                    buttonWeaponGroundToHitModifierFormula, 1 << 10);
+                    buttonWeaponGroundToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
 

@@ -338,9 +338,8 @@ namespace Se5Editor
 			if (null != m_currentItem && null != m_currentItem.WeaponInfo)
 			{
 				// Whatever ChangeTextBoxFormula returns becomes the stored formula. Validation,
-				// modified marking and the button's error status are left to that helper, which is
-				// given the section 8192.
-				m_currentItem.WeaponInfo.SeekerSpeedFormula = ChangeTextBoxFormula(textBoxWeaponSeekerSpeedFormula, m_currentItem.WeaponInfo.SeekerSpeedFormula, buttonWeaponSeekerSpeedFormula, 8192);
+				// modified marking and the button's error status are left to that helper.
+				m_currentItem.WeaponInfo.SeekerSpeedFormula = ChangeTextBoxFormula(textBoxWeaponSeekerSpeedFormula, m_currentItem.WeaponInfo.SeekerSpeedFormula, buttonWeaponSeekerSpeedFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 			}
 		}
 
@@ -350,7 +349,7 @@ namespace Se5Editor
 			{
 				// The button path uses ChangeButtonFormula. Its return value replaces the stored
 				// formula in the same way.
-				m_currentItem.WeaponInfo.SeekerSpeedFormula = ChangeButtonFormula(textBoxWeaponSeekerSpeedFormula, m_currentItem.WeaponInfo.SeekerSpeedFormula, buttonWeaponSeekerSpeedFormula, 8192);
+				m_currentItem.WeaponInfo.SeekerSpeedFormula = ChangeButtonFormula(textBoxWeaponSeekerSpeedFormula, m_currentItem.WeaponInfo.SeekerSpeedFormula, buttonWeaponSeekerSpeedFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 			}
 		}
 
@@ -358,7 +357,7 @@ namespace Se5Editor
 		{
 			if (null != m_currentItem && null != m_currentItem.WeaponInfo)
 			{
-				m_currentItem.WeaponInfo.SeekerTonnageStructureFormula = ChangeTextBoxFormula(textBoxWeaponSeekerTonnageStructureFormula, m_currentItem.WeaponInfo.SeekerTonnageStructureFormula, buttonWeaponSeekerTonnageStructureFormula, 8192);
+				m_currentItem.WeaponInfo.SeekerTonnageStructureFormula = ChangeTextBoxFormula(textBoxWeaponSeekerTonnageStructureFormula, m_currentItem.WeaponInfo.SeekerTonnageStructureFormula, buttonWeaponSeekerTonnageStructureFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 			}
 		}
 
@@ -366,7 +365,7 @@ namespace Se5Editor
 		{
 			if (null != m_currentItem && null != m_currentItem.WeaponInfo)
 			{
-				m_currentItem.WeaponInfo.SeekerTonnageStructureFormula = ChangeButtonFormula(textBoxWeaponSeekerTonnageStructureFormula, m_currentItem.WeaponInfo.SeekerTonnageStructureFormula, buttonWeaponSeekerTonnageStructureFormula, 8192);
+				m_currentItem.WeaponInfo.SeekerTonnageStructureFormula = ChangeButtonFormula(textBoxWeaponSeekerTonnageStructureFormula, m_currentItem.WeaponInfo.SeekerTonnageStructureFormula, buttonWeaponSeekerTonnageStructureFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 			}
 		}
 
@@ -374,7 +373,7 @@ namespace Se5Editor
 		{
 			if (null != m_currentItem && null != m_currentItem.WeaponInfo)
 			{
-				m_currentItem.WeaponInfo.SeekerDefenseModifierFormula = ChangeTextBoxFormula(textBoxWeaponSeekerDefenseModifierFormula, m_currentItem.WeaponInfo.SeekerDefenseModifierFormula, buttonWeaponSeekerDefenseModifierFormula, 8192);
+				m_currentItem.WeaponInfo.SeekerDefenseModifierFormula = ChangeTextBoxFormula(textBoxWeaponSeekerDefenseModifierFormula, m_currentItem.WeaponInfo.SeekerDefenseModifierFormula, buttonWeaponSeekerDefenseModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 			}
 		}
 
@@ -382,7 +381,7 @@ namespace Se5Editor
 		{
 			if (null != m_currentItem && null != m_currentItem.WeaponInfo)
 			{
-				m_currentItem.WeaponInfo.SeekerDefenseModifierFormula = ChangeButtonFormula(textBoxWeaponSeekerDefenseModifierFormula, m_currentItem.WeaponInfo.SeekerDefenseModifierFormula, buttonWeaponSeekerDefenseModifierFormula, 8192);
+				m_currentItem.WeaponInfo.SeekerDefenseModifierFormula = ChangeButtonFormula(textBoxWeaponSeekerDefenseModifierFormula, m_currentItem.WeaponInfo.SeekerDefenseModifierFormula, buttonWeaponSeekerDefenseModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE);
 			}
 		}
 
