@@ -158,7 +158,7 @@ namespace Se5Editor
 
 		public void Validate( ref StringCollection errors, int sections )
 		{
-			if ( ( sections & 128 ) != 0 )
+			if ( ( sections & (int)Component.ValidateSections.VALIDATE_WEAPON_GENERAL ) != 0 )
 			{
 				if ( !MainForm.Consts.GetStringGroup("WeaponType").Contains(Type) )
 				{
@@ -172,7 +172,7 @@ namespace Se5Editor
 			}
 
 
-			if ( ( sections & 256 ) != 0 )
+			if ( ( sections & (int)Component.ValidateSections.VALIDATE_WEAPON_TARGET_TYPES ) != 0 )
 			{
 				ArrayList	weaponTargetTypes = MainForm.Consts.GetStringGroup("WeaponTargetType");
 
@@ -186,19 +186,19 @@ namespace Se5Editor
 			}
 
 
-			if ( ( sections & 512 ) != 0 )
+			if ( ( sections & (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT ) != 0 )
 			{
 				RangeDamageHit[ (int)Component.WeaponDomain.SPACE ].Validate( errors, "Space" );
 			}
 
 
-			if ( ( sections & 1024 ) != 0 )
+			if ( ( sections & (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT ) != 0 )
 			{
 				RangeDamageHit[ (int)Component.WeaponDomain.GROUND ].Validate( errors, "Ground" );
 			}
 
 
-			if ( ( sections & 2048 ) != 0 )
+			if ( ( sections & (int)Component.ValidateSections.VALIDATE_WEAPON_EFFECT_NAMES ) != 0 )
 			{
 				if ( !SpaceDisplayEffectName.Equals("None") )
 				{
@@ -234,7 +234,7 @@ namespace Se5Editor
 			}
 
 
-			if ( ( sections & 4096 ) != 0 )
+			if ( ( sections & (int)Component.ValidateSections.VALIDATE_WEAPON_DAMAGE_TYPE_RELOAD_FORMULAS ) != 0 )
 			{
 				if ( !DamageTypeFormula.Equals("None") )
 				{
@@ -258,7 +258,7 @@ namespace Se5Editor
 			}
 
 
-			if ( ( sections & 8192 ) != 0 )
+			if ( ( sections & (int)Component.ValidateSections.VALIDATE_WEAPON_DELIVERY_TYPE ) != 0 )
 			{
 				if ( DeliveryType == null || DeliveryType.Length == 0 )
 				{
