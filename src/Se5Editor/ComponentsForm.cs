@@ -760,7 +760,7 @@ namespace Se5Editor
             // means that entry is null once the window is gone, so a later lookup through slot 0
             // never reaches a disposed form. This runs whether or not disposing is true, so it
             // also happens on finalizer-driven disposal.
-            MainForm.EditorForms[0] = null;
+            MainForm.EditorForms[(int)MainForm.EditorFormType.COMPONENTS] = null;
 
             // The base class is disposed last, after the container and the slot are released.
             base.Dispose(disposing);
