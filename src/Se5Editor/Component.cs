@@ -534,12 +534,10 @@ namespace Se5Editor
 
 				if ( (sections&(int)ValidateSections.VALIDATE_COMPONENT_GROUPS) != 0 )
 				{
-					// Despite its name, this list holds the allowed component types; an entry that
-					// is not in it is reported.
-					ArrayList illegalComponentGroups = MainForm.Consts.GetStringGroup( "ComponentType" );
+					ArrayList uniqueComponentTypes = MainForm.Consts.GetStringGroup( "ComponentType" );
 					for ( int i = 0; i < this.ComponentTypeList.Count; ++i )
 					{
-						if ( !illegalComponentGroups.Contains(this.ComponentTypeList[i]) )
+						if ( !uniqueComponentTypes.Contains(this.ComponentTypeList[i]) )
 						{
 							m_errors.Add( "Unknown Component Type '" + this.ComponentTypeList[i] + "'" );
 						}
@@ -612,10 +610,10 @@ namespace Se5Editor
 
 				if ( (sections&(int)ValidateSections.VALIDATE_VEHICLE_TYPES_SHIP_SECTIONS) != 0 )
 				{
-					ArrayList uniqueUnitTypes = MainForm.Consts.GetStringGroup( "VehicleType" );
+					ArrayList uniqueVehicleTypes = MainForm.Consts.GetStringGroup( "VehicleType" );
 					for ( int i = 0; i < this.AllowedVehicleTypes.Count; ++i )
 					{
-						if ( !uniqueUnitTypes.Contains(this.AllowedVehicleTypes[i]) )
+						if ( !uniqueVehicleTypes.Contains(this.AllowedVehicleTypes[i]) )
 						{
 							m_errors.Add( "Unknown Vehicle Type '" + this.AllowedVehicleTypes[i] + "'" );
 						}
