@@ -108,9 +108,9 @@ namespace Se5Editor
             {
                // Components without a picture get the selection icon scaled to 32x32, so there is
                // still one image per item and the indexes of later icons stay in step.
-               string pngPath = Path.Combine(MainForm.SE5InstallDir,
+               string iconPath = Path.Combine(MainForm.SE5InstallDir,
                   "Pictures/Effects/Icons_Selection.bmp");
-               Image image = Image.FromFile(pngPath);
+               Image image = Image.FromFile(iconPath);
                Image.GetThumbnailImageAbort callback =
                   new Image.GetThumbnailImageAbort(MainForm.
                   BogusThumbnailCallback);
@@ -364,14 +364,14 @@ namespace Se5Editor
          {
             ArrayList list;
 
-            string ModDirTemp = MainForm.ModDir;
+            string savedModDir = MainForm.ModDir;
             // The stock read uses Component.ReadFile, which takes no path, so ModDir is pointed at
             // the install directory for the call and put back right after. Reordering these lines,
             // or adding a return between them, would leave later reads and writes aimed at the
             // install directory.
             MainForm.ModDir = MainForm.SE5InstallDir;
             Component.ReadFile(out list);
-            MainForm.ModDir = ModDirTemp;
+            MainForm.ModDir = savedModDir;
             Hashtable items = new Hashtable();
 
             for (int i = 0; i < list.Count; i++)
