@@ -340,7 +340,7 @@ namespace Se5Editor
         {
             get
             {
-                return 2;
+                return (int)ComponentListColumn.FileOrder;
             }
         }
 
@@ -352,7 +352,7 @@ namespace Se5Editor
         {
             get
             {
-                return 3;
+                return (int)ComponentListColumn.Modified;
             }
         }
 
@@ -364,7 +364,7 @@ namespace Se5Editor
         {
             get
             {
-                return 4;
+                return (int)ComponentListColumn.Valid;
             }
         }
 
