@@ -426,8 +426,7 @@ namespace Se5Editor
       #region ENUMERATIONS
 
       /// <summary>
-      /// The enumvalues match the columns in the component list control
-      /// (we have to add the invalidation checkbox)
+      /// The values match the columns in the component list control.
       /// </summary>
       public enum ComponentListColumn
       {

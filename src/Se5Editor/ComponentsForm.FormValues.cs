@@ -8,7 +8,7 @@ using System.IO;
 namespace Se5Editor
 {
 	/// <summary>
-	///	Component.
+	/// Weapon tab handlers, and the methods that fill and clear the form's controls.
 	/// </summary>
 	public partial class ComponentsForm : EditorForm
 	{
