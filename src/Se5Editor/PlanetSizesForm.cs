@@ -1404,10 +1404,10 @@ namespace Se5Editor
                 &&
                 comboBoxPhysicalType.SelectedItem.ToString() != m_currentItem.PhysicalType)
             {
-                // Any real change marks the row modified and revalidates section 1.
+                // Any real change marks the row modified and revalidates the general section.
                 m_currentItem.PhysicalType = comboBoxPhysicalType.SelectedItem.ToString();
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1421,7 +1421,7 @@ namespace Se5Editor
             {
                 m_currentItem.StellarSize = comboBoxStellarSize.SelectedItem.ToString();
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }        
 
@@ -1437,7 +1437,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxPopulation = Decimal.ToInt32(numericUpDownMaxPopulation.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1453,7 +1453,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxPopulation = Decimal.ToInt32(numericUpDownMaxPopulation.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1465,7 +1465,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxFacilitySpace = Decimal.ToInt32(numericUpDownMaxFacilitySpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1477,7 +1477,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxFacilitySpace = Decimal.ToInt32(numericUpDownMaxFacilitySpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1489,7 +1489,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxCargoSpace = Decimal.ToInt32(numericUpDownMaxCargoSpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1501,7 +1501,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxCargoSpace = Decimal.ToInt32(numericUpDownMaxCargoSpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1513,7 +1513,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxSupplyStorage = Decimal.ToInt32(numericUpDownMaxSupplyStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1525,7 +1525,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxSupplyStorage = Decimal.ToInt32(numericUpDownMaxSupplyStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1537,7 +1537,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxOrdnanceStorage = Decimal.ToInt32(numericUpDownMaxOrdnanceStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1549,7 +1549,7 @@ namespace Se5Editor
             {
                 m_currentItem.MaxOrdnanceStorage = Decimal.ToInt32(numericUpDownMaxOrdnanceStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1565,7 +1565,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxPopulation = Decimal.ToInt32(numericUpDownDomedMaxPopulation.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1577,7 +1577,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxPopulation = Decimal.ToInt32(numericUpDownDomedMaxPopulation.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1589,7 +1589,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxFacilitySpace = Decimal.ToInt32(numericUpDownDomedMaxFacilitySpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1601,7 +1601,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxFacilitySpace = Decimal.ToInt32(numericUpDownDomedMaxFacilitySpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1613,7 +1613,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxCargoSpace = Decimal.ToInt32(numericUpDownDomedMaxCargoSpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1625,7 +1625,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxCargoSpace = Decimal.ToInt32(numericUpDownDomedMaxCargoSpace.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1637,7 +1637,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxSupplyStorage = Decimal.ToInt32(numericUpDownDomedMaxSupplyStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1649,7 +1649,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxSupplyStorage = Decimal.ToInt32(numericUpDownDomedMaxSupplyStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1661,7 +1661,7 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxOrdnanceStorage = Decimal.ToInt32(numericUpDownDomedMaxOrdnanceStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1673,13 +1673,13 @@ namespace Se5Editor
             {
                 m_currentItem.DomedMaxOrdnanceStorage = Decimal.ToInt32(numericUpDownDomedMaxOrdnanceStorage.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
         /// <summary>
         /// Ticking the box sets the Constructed flag, marks the row modified and revalidates
-        /// section 1, but only when the flag actually changes.
+        /// the general section, but only when the flag actually changes.
         /// </summary>
         private void checkBoxConstructed_CheckedChanged(object sender, System.EventArgs e)
         {
@@ -1689,7 +1689,7 @@ namespace Se5Editor
             {
                 m_currentItem.Constructed = checkBoxConstructed.Checked;
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1704,7 +1704,7 @@ namespace Se5Editor
             {
                 m_currentItem.SpecialAbilityID = Decimal.ToInt32(numericUpDownSpecialAbilityID.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
@@ -1716,7 +1716,7 @@ namespace Se5Editor
             {
                 m_currentItem.SpecialAbilityID = Decimal.ToInt32(numericUpDownSpecialAbilityID.Value);
                 SetItemModified(m_currentListItem, true);
-                ValidateSection(1);
+                ValidateSection((int)PlanetSize.ValidateSections.VALIDATE_GENERAL);
             }
         }
 
