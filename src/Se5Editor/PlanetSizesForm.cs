@@ -551,9 +551,9 @@ namespace Se5Editor
                     components.Dispose();
                 }
             }
-            // Runs on every Dispose call, including when disposing is false, so slot 4 of
-            // MainForm.EditorForms is cleared however the form is torn down.
-            MainForm.EditorForms[4] = null;
+            // Runs on every Dispose call, including when disposing is false, so this form's slot
+            // of MainForm.EditorForms is cleared however the form is torn down.
+            MainForm.EditorForms[(int)MainForm.EditorFormType.PLANET_SIZES] = null;
 
             base.Dispose( disposing );
         }
