@@ -1902,8 +1902,7 @@ namespace Se5Editor
             
                 while (it.MoveNext())
                 {
-                    PlanetSize item = (PlanetSize)it.Value;
-                    items[index] = item;
+                    items[index] = (PlanetSize)it.Value;
                     ++index;
                 }
                 
