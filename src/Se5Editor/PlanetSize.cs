@@ -308,23 +308,23 @@ namespace Se5Editor
 		{
 			// The name is not copied, so a clone has an empty name and fails VALIDATE_GENERAL
 			// until one is set.
-			PlanetSize tag = new PlanetSize();
-			tag.m_physicalType = this.m_physicalType;
-			tag.m_stellarSize = this.m_stellarSize;
-			tag.m_maxPopulation = this.m_maxPopulation;
-			tag.m_maxFacilitySpace = this.m_maxFacilitySpace;
-			tag.m_maxCargoSpace = this.m_maxCargoSpace;
-			tag.m_maxSupplyStorage = this.m_maxSupplyStorage;
-			tag.m_maxOrdnanceStorage = this.m_maxOrdnanceStorage;
-			tag.m_domedMaxPopulation = this.m_domedMaxPopulation;
-			tag.m_domedMaxFacilitySpace = this.m_domedMaxFacilitySpace;
-			tag.m_domedMaxCargoSpace = this.m_domedMaxCargoSpace;
-			tag.m_domedMaxSupplyStorage = this.m_domedMaxSupplyStorage;
-			tag.m_domedMaxOrdnanceStorage = this.m_domedMaxOrdnanceStorage;
-			tag.m_constructed = this.m_constructed;
-			tag.m_specialAbilityID = this.m_specialAbilityID;
+			PlanetSize cloneObj = new PlanetSize();
+			cloneObj.m_physicalType = this.m_physicalType;
+			cloneObj.m_stellarSize = this.m_stellarSize;
+			cloneObj.m_maxPopulation = this.m_maxPopulation;
+			cloneObj.m_maxFacilitySpace = this.m_maxFacilitySpace;
+			cloneObj.m_maxCargoSpace = this.m_maxCargoSpace;
+			cloneObj.m_maxSupplyStorage = this.m_maxSupplyStorage;
+			cloneObj.m_maxOrdnanceStorage = this.m_maxOrdnanceStorage;
+			cloneObj.m_domedMaxPopulation = this.m_domedMaxPopulation;
+			cloneObj.m_domedMaxFacilitySpace = this.m_domedMaxFacilitySpace;
+			cloneObj.m_domedMaxCargoSpace = this.m_domedMaxCargoSpace;
+			cloneObj.m_domedMaxSupplyStorage = this.m_domedMaxSupplyStorage;
+			cloneObj.m_domedMaxOrdnanceStorage = this.m_domedMaxOrdnanceStorage;
+			cloneObj.m_constructed = this.m_constructed;
+			cloneObj.m_specialAbilityID = this.m_specialAbilityID;
 
-			return tag;
+			return cloneObj;
 		}
 	}
 }
