@@ -51,11 +51,11 @@ namespace Se5Editor
 			int currentLine;
 			MoveToStartOfData(data, out currentLine);
 
-			int lastLine = 0;
+			int fileOrder = 0;
 			while (currentLine < data.Count)
 			{
 				ShieldAndArmorLevel sal = new ShieldAndArmorLevel();
-				if (sal.ReadData(data, ref currentLine, lastLine))
+				if (sal.ReadData(data, ref currentLine, fileOrder))
 				{
 					//check to see if this is a shield or armor
 					if (sal.Type == ProtectionType.SHIELD)
@@ -71,7 +71,7 @@ namespace Se5Editor
 
 					// Only advances after a record is accepted; a rejected read still moves
 					// currentLine, so the loop ends.
-					lastLine++;
+					fileOrder++;
 				}
 			}
 
@@ -89,8 +89,8 @@ namespace Se5Editor
 				{
 					//make sure the next shield level number matches the number the previous of shields
 					//if it doesn't then there was a problem with a prior save
-					string keyPatter = @"^\s*shield level\s+(\d+)\s+name";
-					Match match = Regex.Match(key, keyPatter);
+					string keyPattern = @"^\s*shield level\s+(\d+)\s+name";
+					Match match = Regex.Match(key, keyPattern);
 					if (match.Success)
 					{
 						// File numbers start at 1, so "shield level 3 name" becomes index 2 and
@@ -125,8 +125,8 @@ namespace Se5Editor
 				{
 					//make sure the next armor level number matches the number the previous of armors
 					//if it doesn't then there was a problem with a prior save
-					string keyPatter = @"^\s*armor level\s+(\d+)\s+name";
-					Match match = Regex.Match(key, keyPatter);
+					string keyPattern = @"^\s*armor level\s+(\d+)\s+name";
+					Match match = Regex.Match(key, keyPattern);
 					if (match.Success)
 					{
 						// Same base-1 conversion as shields, checked against the armor count,
