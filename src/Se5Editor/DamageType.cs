@@ -38,10 +38,10 @@ namespace Se5Editor
 		private ArrayList m_abilities = new ArrayList();
 		/// <summary>
 		/// Shared by all instances and set only by GetImages once the picture file loads. Until
-		/// then m_numImages is 0, and Validate rejects every picture number.
+		/// then s_numImages is 0, and Validate rejects every picture number.
 		/// </summary>
-		private static int m_numImageRows = 0;
-		private static int m_numImages = 0;
+		private static int s_numImageRows = 0;
+		private static int s_numImages = 0;
 
 		public string DamageTypeName
 		{
@@ -381,12 +381,12 @@ namespace Se5Editor
 					m_errors.Add("Damage Type Name is empty");
 				}
 
-				// The valid range is 1 to m_numImages inclusive. A 180-pixel-tall file gives 5
+				// The valid range is 1 to s_numImages inclusive. A 180-pixel-tall file gives 5
 				// rows of ten, so the range is 1 to 50.
-				if (PictureNumber < 1 || PictureNumber > m_numImages)
+				if (PictureNumber < 1 || PictureNumber > s_numImages)
 				{
 					string filepath = Path.Combine(MainForm.SE5InstallDir, DAMAGE_TYPE_IMAGE_FILE_PATH);
-					m_errors.Add("Invalid Picture # " + PictureNumber + ": " + filepath + " only contains images [1 - " + m_numImages + "]");
+					m_errors.Add("Invalid Picture # " + PictureNumber + ": " + filepath + " only contains images [1 - " + s_numImages + "]");
 				}
 
 				// Both percentages are checked against 0 to 100 inclusive.
@@ -538,12 +538,12 @@ namespace Se5Editor
 
                 // Integer division counts only full 36-pixel rows, and each row is taken to hold
                 // ten images. A 200-pixel-tall file gives 5 rows and 50 images.
-                m_numImageRows = imageSrc.Height / DAMAGE_TYPE_IMAGE_HEIGHT;
-                m_numImages = DAMAGE_TYPE_IMAGES_PER_ROW * m_numImageRows;
+                s_numImageRows = imageSrc.Height / DAMAGE_TYPE_IMAGE_HEIGHT;
+                s_numImages = DAMAGE_TYPE_IMAGES_PER_ROW * s_numImageRows;
 
                 // This is checked after the counts are refreshed, so the range reflects the file
                 // just read.
-                if (index < 1 || index > m_numImages)
+                if (index < 1 || index > s_numImages)
                 {
                     //bad bad very bad
                     imageSrc.Dispose();
