@@ -288,27 +288,27 @@ namespace Se5Editor
 				// Any key starting with one of these prefixes goes to a sub-parser and never
 				// reaches the switch. currentLine is 0-based and reported 1-based, so index 0 is
 				// 'line 1'.
-				VehicleTypeInfo.ParseLine(currentLine+1, this.Name, key, val, (IVehicleTypeInfoOwner)this, s_fileInfo.ReadErrors);
+				VehicleTypeInfo.ParseLine(currentLine+1, this.Name, key, val, this, s_fileInfo.ReadErrors);
 			}
 			else if (key.StartsWith("shield type"))
 			{
-				ShieldTypeInfo.ParseLine(currentLine+1, this.Name, key, val, (IShieldTypeInfoOwner)this, s_fileInfo.ReadErrors);
+				ShieldTypeInfo.ParseLine(currentLine+1, this.Name, key, val, this, s_fileInfo.ReadErrors);
 			}
 			else if (key.StartsWith("armor type"))
 			{
-				ArmorTypeInfo.ParseLine(currentLine+1, this.Name, key, val, (IArmorTypeInfoOwner)this, s_fileInfo.ReadErrors);
+				ArmorTypeInfo.ParseLine(currentLine+1, this.Name, key, val, this, s_fileInfo.ReadErrors);
 			}
 			else if (key.StartsWith("special effect"))
 			{
-				SpecialEffectInfo.ParseLine(currentLine+1, this.Name, key, val, (ISpecialEffectInfoOwner)this, s_fileInfo.ReadErrors);
+				SpecialEffectInfo.ParseLine(currentLine+1, this.Name, key, val, this, s_fileInfo.ReadErrors);
 			}
 			else if (key.StartsWith("requirement"))
 			{
-				Requirement.ParseLine(currentLine+1, this.Name, key, val, (IRequirementsOwner)this, s_fileInfo.ReadErrors);
+				Requirement.ParseLine(currentLine+1, this.Name, key, val, this, s_fileInfo.ReadErrors);
 			}
 			else if (key.StartsWith("ability"))
 			{
-				Ability.ParseLine(currentLine+1, this.Name, key, val, (IAbilitiesOwner)this, s_fileInfo.ReadErrors);
+				Ability.ParseLine(currentLine+1, this.Name, key, val, this, s_fileInfo.ReadErrors);
 			}
 			else
 			{
