@@ -286,8 +286,7 @@ namespace Se5Editor
 			else if (key.StartsWith("vehicle type"))
 			{
 				// Any key starting with one of these prefixes goes to a sub-parser and never
-				// reaches the switch. currentLine is 0-based and reported 1-based, so index 0 is
-				// 'line 1'.
+				// reaches the switch.
 				VehicleTypeInfo.ParseLine(currentLine+1, this.Name, key, val, this, s_fileInfo.ReadErrors);
 			}
 			else if (key.StartsWith("shield type"))
