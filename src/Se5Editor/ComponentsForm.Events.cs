@@ -627,15 +627,15 @@ namespace Se5Editor
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
                 // The old value is kept so bad input can be restored in both the model and the
-                // box. RangeDamageHit[0] holds the space values and [1] the ground values.
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[0].AtRangeDistanceIncrement;
+                // box. RangeDamageHit[(int)Component.WeaponDomain.SPACE] holds the space values and [1] the ground values.
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].AtRangeDistanceIncrement;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].AtRangeDistanceIncrement = Convert.ToDouble(textBoxWeaponSpaceAtRangeDistanceIncrement.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].AtRangeDistanceIncrement = Convert.ToDouble(textBoxWeaponSpaceAtRangeDistanceIncrement.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].AtRangeDistanceIncrement = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].AtRangeDistanceIncrement = temp;
                     textBoxWeaponSpaceAtRangeDistanceIncrement.Text = temp.ToString();
                 }
 
@@ -652,14 +652,14 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageAtRange;
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageAtRange;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageAtRange = Convert.ToDouble(textBoxWeaponSpaceMinDamageAtRange.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageAtRange = Convert.ToDouble(textBoxWeaponSpaceMinDamageAtRange.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageAtRange = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageAtRange = temp;
                     textBoxWeaponSpaceMinDamageAtRange.Text = temp.ToString();
                 }
 
@@ -674,14 +674,14 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageAtRange;
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageAtRange;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageAtRange = Convert.ToDouble(textBoxWeaponSpaceMaxDamageAtRange.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageAtRange = Convert.ToDouble(textBoxWeaponSpaceMaxDamageAtRange.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageAtRange = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageAtRange = temp;
                     textBoxWeaponSpaceMaxDamageAtRange.Text = temp.ToString();
                 }
 
@@ -696,14 +696,14 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierAtRange;
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierAtRange;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierAtRange = Convert.ToDouble(textBoxWeaponSpaceHitModifierAtRange.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierAtRange = Convert.ToDouble(textBoxWeaponSpaceHitModifierAtRange.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierAtRange = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierAtRange = temp;
                     textBoxWeaponSpaceHitModifierAtRange.Text = temp.ToString();
                 }
 
@@ -718,8 +718,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula =
-                    ChangeTextBoxFormula(textBoxWeaponSpaceMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageModifierFormula =
+                    ChangeTextBoxFormula(textBoxWeaponSpaceMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageModifierFormula,
                     buttonWeaponSpaceMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
@@ -728,8 +728,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula =
-                    ChangeButtonFormula(textBoxWeaponSpaceMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MinDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageModifierFormula =
+                    ChangeButtonFormula(textBoxWeaponSpaceMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MinDamageModifierFormula,
                     buttonWeaponSpaceMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
@@ -738,8 +738,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula =
-                    ChangeTextBoxFormula(textBoxWeaponSpaceMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageModifierFormula =
+                    ChangeTextBoxFormula(textBoxWeaponSpaceMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageModifierFormula,
                     buttonWeaponSpaceMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
@@ -748,8 +748,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula =
-                    ChangeButtonFormula(textBoxWeaponSpaceMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].MaxDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageModifierFormula =
+                    ChangeButtonFormula(textBoxWeaponSpaceMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].MaxDamageModifierFormula,
                     buttonWeaponSpaceMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
@@ -758,8 +758,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula =
-                    ChangeTextBoxFormula(textBoxWeaponSpaceToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierFormula =
+                    ChangeTextBoxFormula(textBoxWeaponSpaceToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierFormula,
                     buttonWeaponSpaceToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
@@ -768,8 +768,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula =
-                    ChangeButtonFormula(textBoxWeaponSpaceToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[0].ToHitModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierFormula =
+                    ChangeButtonFormula(textBoxWeaponSpaceToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.SPACE].ToHitModifierFormula,
                     buttonWeaponSpaceToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_SPACE_RANGE_DAMAGE_HIT);
             }
         }
@@ -780,15 +780,14 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                // The ground values use index 1 of RangeDamageHit, the space values index 0.
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[1].AtRangeDistanceIncrement;
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].AtRangeDistanceIncrement;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].AtRangeDistanceIncrement = Convert.ToDouble(textBoxWeaponGroundAtRangeDistanceIncrement.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].AtRangeDistanceIncrement = Convert.ToDouble(textBoxWeaponGroundAtRangeDistanceIncrement.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].AtRangeDistanceIncrement = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].AtRangeDistanceIncrement = temp;
                     textBoxWeaponGroundAtRangeDistanceIncrement.Text = temp.ToString();
                 }
 
@@ -803,14 +802,14 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageAtRange;
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageAtRange;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageAtRange = Convert.ToDouble(textBoxWeaponGroundMinDamageAtRange.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageAtRange = Convert.ToDouble(textBoxWeaponGroundMinDamageAtRange.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageAtRange = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageAtRange = temp;
                     textBoxWeaponGroundMinDamageAtRange.Text = temp.ToString();
                 }
 
@@ -825,14 +824,14 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageAtRange;
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageAtRange;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageAtRange = Convert.ToDouble(textBoxWeaponGroundMaxDamageAtRange.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageAtRange = Convert.ToDouble(textBoxWeaponGroundMaxDamageAtRange.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageAtRange = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageAtRange = temp;
                     textBoxWeaponGroundMaxDamageAtRange.Text = temp.ToString();
                 }
 
@@ -847,14 +846,14 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                double temp = m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierAtRange;
+                double temp = m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierAtRange;
                 try
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierAtRange = Convert.ToDouble(textBoxWeaponGroundHitModifierAtRange.Text);
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierAtRange = Convert.ToDouble(textBoxWeaponGroundHitModifierAtRange.Text);
                 }
                 catch (FormatException)
                 {
-                    m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierAtRange = temp;
+                    m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierAtRange = temp;
                     textBoxWeaponGroundHitModifierAtRange.Text = temp.ToString();
                 }
 
@@ -869,8 +868,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula =
-                    ChangeTextBoxFormula(textBoxWeaponGroundMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageModifierFormula =
+                    ChangeTextBoxFormula(textBoxWeaponGroundMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageModifierFormula,
                     buttonWeaponGroundMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
@@ -879,8 +878,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula =
-                    ChangeButtonFormula(textBoxWeaponGroundMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MinDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageModifierFormula =
+                    ChangeButtonFormula(textBoxWeaponGroundMinDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MinDamageModifierFormula,
                     buttonWeaponGroundMinDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
@@ -889,8 +888,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula =
-                    ChangeTextBoxFormula(textBoxWeaponGroundMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageModifierFormula =
+                    ChangeTextBoxFormula(textBoxWeaponGroundMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageModifierFormula,
                     buttonWeaponGroundMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
@@ -899,8 +898,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula =
-                    ChangeButtonFormula(textBoxWeaponGroundMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].MaxDamageModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageModifierFormula =
+                    ChangeButtonFormula(textBoxWeaponGroundMaxDamageModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].MaxDamageModifierFormula,
                     buttonWeaponGroundMaxDamageModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
@@ -909,8 +908,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula =
-                    ChangeTextBoxFormula(textBoxWeaponGroundToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierFormula =
+                    ChangeTextBoxFormula(textBoxWeaponGroundToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierFormula,
                     buttonWeaponGroundToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
@@ -919,8 +918,8 @@ namespace Se5Editor
         {
             if (m_currentItem != null && m_currentItem.WeaponInfo != null)
             {
-                m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula =
-                    ChangeButtonFormula(textBoxWeaponGroundToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[1].ToHitModifierFormula,
+                m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierFormula =
+                    ChangeButtonFormula(textBoxWeaponGroundToHitModifierFormula, m_currentItem.WeaponInfo.RangeDamageHit[(int)Component.WeaponDomain.GROUND].ToHitModifierFormula,
                     buttonWeaponGroundToHitModifierFormula, (int)Component.ValidateSections.VALIDATE_WEAPON_GROUND_RANGE_DAMAGE_HIT);
             }
         }
