@@ -331,7 +331,7 @@ namespace Se5Editor
 				}
 			}
 
-			(MainForm.EditorForms)[(int)MainForm.EditorFormType.VEHICLE_SIZES] = null;
+			MainForm.EditorForms[(int)MainForm.EditorFormType.VEHICLE_SIZES] = null;
 
 			base.Dispose(disposing);
 		}
